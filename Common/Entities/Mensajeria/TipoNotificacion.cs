@@ -1,0 +1,7 @@
+namespace Common.Entities.Mensajeria
+{
+    public enum TipoNotificacion
+    {
+        ALERTA
+    }
+}

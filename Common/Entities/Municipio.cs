@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class Municipio
+    {
+        public string descripcion { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Entities
+{
+    public class TipoPersona
+    {
+        public string tipoPersona { get; set; }
+    }
+}

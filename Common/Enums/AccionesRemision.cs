@@ -1,0 +1,7 @@
+namespace Common.Enums
+{
+    public enum AccionesRemision
+    {
+        CERRAR, COTIZAR, BUSCAR_COTIZACION, BUSCAR_REMISION
+    }
+}

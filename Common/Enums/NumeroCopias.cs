@@ -1,0 +1,7 @@
+namespace Common.Enums
+{
+    public enum NumeroCopias
+    {
+        UNO = 1, DOS = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace Common.Enums
+{
+    public enum Parametros
+    {
+        FOLIO_ROJO_REMISIONES
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.Facturacion40
+{
+    public class CatalogoFormaPagoSat
+    {
+        public string formaPago { get; set; }
+        public string descripcion { get; set; }
+    }
+}

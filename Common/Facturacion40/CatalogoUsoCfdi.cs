@@ -1,0 +1,8 @@
+namespace Common.Facturacion40
+{
+    public class CatalogoUsoCfdi
+    {
+        public string usoCfdi { get; set; }
+        public string descripcion { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Interfaces
+{
+    public interface IOpenerImagenes
+    {
+    }
+}

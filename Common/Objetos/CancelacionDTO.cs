@@ -1,0 +1,8 @@
+namespace Common.Objetos
+{
+    public class CancelacionDTO
+    {
+        public bool autorizado { get; set; }
+        public string usuarioAutoriza { get; set; }
+    }
+}

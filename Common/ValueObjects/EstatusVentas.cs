@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum EstatusVentas
+    {
+        COTIZACION, PENDIENTE, COBRADO, PAGADO, CANCELADO
+    }
+}

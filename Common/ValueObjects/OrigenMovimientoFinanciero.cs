@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum OrigenMovimientoFinanciero
+    {
+        NINGUNO, TICKET, REMISION, OTRO
+    }
+}

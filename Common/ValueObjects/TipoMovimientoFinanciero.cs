@@ -1,0 +1,7 @@
+namespace Common.ValueObjects
+{
+    public enum TipoMovimientoFinanciero
+    {
+        CARGO, ABONO
+    }
+}

@@ -1,0 +1,42 @@
+-- Esquema de la base de datos de ventas (MariaDB). Los valores de los enums se guardan por nombre.
+
+-- Sesion
+CREATE TABLE sucursales (idSucursal BIGINT PRIMARY KEY, descripcion VARCHAR(100) NOT NULL);
+CREATE TABLE impresion_sucursal (idSucursal BIGINT PRIMARY KEY, abreviatura VARCHAR(10) NOT NULL, razonSocial VARCHAR(150), direccion VARCHAR(200), telefono VARCHAR(30));
+CREATE TABLE usuarios (username VARCHAR(50) PRIMARY KEY, nombre VARCHAR(100), idSucursal BIGINT NOT NULL);
+CREATE TABLE permisos_usuario (username VARCHAR(50), permiso VARCHAR(50), PRIMARY KEY (username, permiso));
+CREATE TABLE impresoras (maquina VARCHAR(100), elementoImpresion VARCHAR(50), nombreImpresora VARCHAR(100) NOT NULL, numeroCopias INT NOT NULL DEFAULT 1, PRIMARY KEY (maquina, elementoImpresion));
+CREATE TABLE tipos_equipo (idTipo INT PRIMARY KEY, descripcion VARCHAR(50) NOT NULL);
+CREATE TABLE equipos (maquina VARCHAR(100) PRIMARY KEY, idTipo INT NOT NULL);
+CREATE TABLE parametros (parametro VARCHAR(50) PRIMARY KEY, activo BOOLEAN NOT NULL);
+
+-- Clientes
+CREATE TABLE clientes (idCliente BIGINT AUTO_INCREMENT PRIMARY KEY, tipoPersona CHAR(1) NOT NULL, nombre VARCHAR(150) NOT NULL, apellidoPaterno VARCHAR(80), apellidoMaterno VARCHAR(80), aplicaCredito BOOLEAN NOT NULL DEFAULT 0, correo VARCHAR(150));
+CREATE TABLE domicilios (idDomicilio BIGINT AUTO_INCREMENT PRIMARY KEY, idCliente BIGINT NOT NULL, calle VARCHAR(100), numeroExterior VARCHAR(20), colonia VARCHAR(100), codigoPostal VARCHAR(10), entreCalles VARCHAR(150), referencias VARCHAR(200));
+
+-- Remisiones, cotizaciones y tickets
+CREATE TABLE tipos_remision (idTipo INT PRIMARY KEY, descripcion VARCHAR(50) NOT NULL);
+CREATE TABLE productos (idProducto BIGINT PRIMARY KEY, codigoInterno VARCHAR(30) NOT NULL UNIQUE, descripcion VARCHAR(150) NOT NULL, precio DOUBLE NOT NULL, iva DOUBLE NOT NULL);
+CREATE TABLE remisiones (idRemision BIGINT AUTO_INCREMENT PRIMARY KEY, consecutivo INT NOT NULL DEFAULT 0, numeroCotizacion INT NOT NULL DEFAULT 0, idTipo INT, idCliente BIGINT NOT NULL, direccion VARCHAR(200), entrecalles VARCHAR(150), referencias VARCHAR(200), idSucursal BIGINT NOT NULL, total DOUBLE NOT NULL DEFAULT 0, estatus VARCHAR(20) NOT NULL, fechaCreacion DATETIME NOT NULL, usuarioCreacion VARCHAR(50), numeroImpresion INT NOT NULL DEFAULT 0, impreso BOOLEAN NOT NULL DEFAULT 0, pagado BOOLEAN NOT NULL DEFAULT 0, fechaPago DATETIME NULL, usuarioPago VARCHAR(50), idSucursalPago BIGINT NULL);
+CREATE TABLE productos_remision (idProductoRemision BIGINT AUTO_INCREMENT PRIMARY KEY, idRemision BIGINT NOT NULL, idProducto BIGINT NOT NULL, codigoInterno VARCHAR(30) NOT NULL, cantidad DOUBLE NOT NULL, descripcion VARCHAR(150), precio DOUBLE NOT NULL, iva DOUBLE NOT NULL, total DOUBLE NOT NULL, productoReferencia BIGINT NOT NULL DEFAULT 0, cantidadVenta DOUBLE NOT NULL, consecutivoPromocion INT NOT NULL DEFAULT 0, idIncidenciaCliente BIGINT NOT NULL DEFAULT 0, agrupadorPagina INT NOT NULL DEFAULT 1);
+CREATE TABLE flujo_remision (idRemision BIGINT, numeroViaje INT, estatus VARCHAR(30) NOT NULL, fechaClienteLleva DATETIME NULL, PRIMARY KEY (idRemision, numeroViaje));
+CREATE TABLE tickets (idTicket BIGINT AUTO_INCREMENT PRIMARY KEY, identificador INT NOT NULL, consecutivo INT NOT NULL, idSucursal BIGINT NOT NULL, monto DOUBLE NOT NULL, estatus VARCHAR(20) NOT NULL, fechaCreacion DATETIME NOT NULL);
+CREATE TABLE productos_ticket (idProductoTicket BIGINT AUTO_INCREMENT PRIMARY KEY, idTicket BIGINT NOT NULL, idProducto BIGINT NOT NULL, codigoInterno VARCHAR(30) NOT NULL, cantidad DOUBLE NOT NULL, descripcion VARCHAR(150), precio DOUBLE NOT NULL, iva DOUBLE NOT NULL, total DOUBLE NOT NULL, productoReferencia BIGINT NOT NULL DEFAULT 0, cantidadVenta DOUBLE NOT NULL, consecutivoPromocion INT NOT NULL DEFAULT 0);
+
+-- Envios y pagos
+CREATE TABLE envios (idEnvio BIGINT AUTO_INCREMENT PRIMARY KEY, idRemision BIGINT NOT NULL, tipo VARCHAR(20) NOT NULL, idSucursalOrigen BIGINT NOT NULL, idSucursalDestino BIGINT NOT NULL, idSucursalVerificacion BIGINT NOT NULL DEFAULT 0, numeroViaje INT NOT NULL DEFAULT 0, estatus VARCHAR(30) NOT NULL, leyendaModoEnvio VARCHAR(100), comentarios VARCHAR(250), numeroImpresion INT NOT NULL DEFAULT 0, consecutivo INT NOT NULL DEFAULT 0, usuarioCreacion VARCHAR(50), fechaCreacion DATETIME NOT NULL);
+CREATE TABLE formas_pago (idFormaPago INT PRIMARY KEY, descripcion VARCHAR(50) NOT NULL, requiereReferencia BOOLEAN NOT NULL DEFAULT 0);
+CREATE TABLE pagos (idPago BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(20) NOT NULL, idElemento BIGINT NOT NULL, idFormaPago INT NOT NULL, monto DOUBLE NOT NULL, fecha DATETIME NOT NULL, fechaElemento DATETIME, maquina VARCHAR(100), estatus VARCHAR(20) NOT NULL, comision DOUBLE NOT NULL DEFAULT 0, cambio DOUBLE NOT NULL DEFAULT 0, referencia VARCHAR(100), usuarioReportar VARCHAR(50), usuario VARCHAR(50), consecutivoElemento INT NOT NULL DEFAULT 0, idSucursalElemento BIGINT NOT NULL);
+
+-- Creditos
+
+
+-- Impresion
+
+
+-- Notificaciones
+
+
+-- Facturacion
+
+

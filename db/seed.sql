@@ -1,0 +1,61 @@
+-- Datos iniciales. Las filas propias de la maquina usan @@hostname, que es Environment.MachineName.
+
+-- Sesion
+INSERT INTO sucursales VALUES (-1, 'NINGUNA'), (1, 'MATRIZ'), (2, 'SUCURSAL NORTE');
+INSERT INTO impresion_sucursal VALUES (1, 'MTZ', 'MATERIALES DEL CENTRO SA DE CV', 'AV. JUAREZ 100, CENTRO', '555-100-2000'), (2, 'NTE', 'MATERIALES DEL CENTRO SA DE CV', 'BLVD. NORTE 45, INDUSTRIAL', '555-300-4000');
+INSERT INTO usuarios VALUES ('admin', 'ADMINISTRADOR', 1), ('vendedor', 'VENDEDOR DE MOSTRADOR', 1);
+INSERT INTO permisos_usuario SELECT 'admin', p.permiso FROM (SELECT 'MNU_VENT_PEDIDO' permiso UNION SELECT 'MNU_VENT_TRASPASO' UNION SELECT 'MNU_INVE_ORDENCOMPRA' UNION SELECT 'MNU_INVE_ORDENTRASPA' UNION SELECT 'VEN_CFDI_GENERAR' UNION SELECT 'VEN_CFDI_VER_DOC' UNION SELECT 'VEN_CFDI_ENVI_DOC' UNION SELECT 'VEN_FLU_VENT' UNION SELECT 'VEN_REM_PAGAR' UNION SELECT 'VEN_REM_CFDI' UNION SELECT 'VEN_REM_REIMPRIM') p;
+INSERT INTO permisos_usuario SELECT 'vendedor', permiso FROM permisos_usuario WHERE username = 'admin' AND permiso NOT IN ('MNU_INVE_ORDENCOMPRA', 'MNU_INVE_ORDENTRASPA', 'VEN_REM_REIMPRIM');
+INSERT INTO impresoras VALUES (@@hostname, 'impresoraRemision', 'Remisiones', 1), (@@hostname, 'impresoraReportes', 'Reportes', 1);
+INSERT INTO tipos_equipo VALUES (1, 'VENTA'), (2, 'PAGOS');
+INSERT INTO equipos VALUES (@@hostname, 1);
+INSERT INTO parametros VALUES ('FOLIO_ROJO_REMISIONES', 1);
+
+-- Clientes: 1 persona fisica con credito, 2 persona moral sin credito
+INSERT INTO clientes VALUES (1, 'F', 'JUAN', 'PEREZ', 'LOPEZ', 1, 'juan.perez@example.com'), (2, 'M', 'CONSTRUCTORA DEL VALLE SA DE CV', NULL, NULL, 0, 'compras@example.com');
+INSERT INTO domicilios VALUES (1, 1, 'HIDALGO', '12', 'CENTRO', '76000', 'MORELOS Y ALLENDE', 'PORTON VERDE'), (2, 2, 'AV. INDUSTRIAS', '450', 'PARQUE INDUSTRIAL', '76100', 'CALLE 3 Y CALLE 4', 'NAVE 7');
+
+-- Catalogos de ventas
+INSERT INTO tipos_remision VALUES (1, 'PEDIDO'), (2, 'CREDITO'), (3, 'NOTA SIN ENVIO'), (4, 'TRASPASO'), (5, 'ORDEN DE COMPRA'), (6, 'ORDEN DE TRASPASO');
+INSERT INTO productos VALUES (1, 'CEM001', 'CEMENTO GRIS 50 KG', 250, 40), (2, 'VAR038', 'VARILLA 3/8 12 M', 180, 28.8), (3, 'BLK015', 'BLOCK 15X20X40', 12.5, 2), (4, 'ARE001', 'ARENA M3', 400, 64);
+INSERT INTO formas_pago VALUES (1, 'EFECTIVO', 0), (2, 'TARJETA DE DEBITO', 1), (3, 'TRANSFERENCIA', 1), (4, 'CHEQUE', 1), (9, 'CREDITO', 0);
+
+-- Remisiones: 1001 sin imprimir, 1002 impresa, 1003 cancelada, 1004 pagada, 1005 en cinta con envio; cotizacion 501
+INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, entrecalles, referencias, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES
+ (1, 1001, 0, 2, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 1450, 'PENDIENTE', '2026-12-01 10:00:00', 'admin', 0, 0, 0),
+ (2, 1002, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 864, 'PENDIENTE', '2026-12-02 11:00:00', 'admin', 1, 1, 0),
+ (3, 1003, 0, 2, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 290, 'CANCELADO', '2026-12-03 12:00:00', 'admin', 1, 1, 0),
+ (4, 1004, 0, 1, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 580, 'PAGADO', '2026-12-04 09:30:00', 'admin', 1, 1, 1),
+ (5, 1005, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 464, 'PENDIENTE', '2026-12-05 16:00:00', 'admin', 1, 1, 0),
+ (6, 0, 501, 1, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 290, 'COTIZACION', '2026-12-06 13:00:00', 'admin', 0, 0, 0);
+UPDATE remisiones SET fechaPago = '2026-12-04 10:00:00', usuarioPago = 'admin', idSucursalPago = 1 WHERE idRemision = 4;
+INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta, agrupadorPagina) VALUES
+ (1, 1, 'CEM001', 4, 'CEMENTO GRIS 50 KG', 250, 40, 1160, 4, 1),
+ (1, 3, 'BLK015', 10, 'BLOCK 15X20X40', 12.5, 2, 145, 10, 1),
+ (1, 3, 'BLK015', 10, 'BLOCK 15X20X40', 12.5, 2, 145, 10, 2),
+ (2, 2, 'VAR038', 4, 'VARILLA 3/8 12 M', 180, 28.8, 835.2, 4, 1),
+ (2, 3, 'BLK015', 2, 'BLOCK 15X20X40', 12.5, 2, 29, 2, 2),
+ (3, 1, 'CEM001', 1, 'CEMENTO GRIS 50 KG', 250, 40, 290, 1, 1),
+ (4, 1, 'CEM001', 2, 'CEMENTO GRIS 50 KG', 250, 40, 580, 2, 1),
+ (5, 4, 'ARE001', 1, 'ARENA M3', 400, 64, 464, 1, 1),
+ (6, 1, 'CEM001', 1, 'CEMENTO GRIS 50 KG', 250, 40, 290, 1, 1);
+INSERT INTO flujo_remision VALUES (1, 0, 'PENDIENTE', NULL), (2, 0, 'IMPRESO', NULL), (3, 0, 'CANCELADO', NULL), (4, 0, 'IMPRESO', NULL), (5, 0, 'EN_CINTA', NULL);
+
+-- Tickets del dia: 1 sin facturar, 2 timbrado sin formatos
+INSERT INTO tickets VALUES (1, DATE_FORMAT(CURDATE(), '%y%m%d'), 1, 1, 580, 'PAGADO', NOW()), (2, DATE_FORMAT(CURDATE(), '%y%m%d'), 2, 1, 290, 'PAGADO', NOW());
+INSERT INTO productos_ticket (idTicket, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta) VALUES
+ (1, 1, 'CEM001', 2, 'CEMENTO GRIS 50 KG', 250, 40, 580, 2),
+ (2, 1, 'CEM001', 1, 'CEMENTO GRIS 50 KG', 250, 40, 290, 1);
+
+-- Creditos
+
+
+-- Impresion
+
+
+-- Envios, pagos y notificaciones
+
+
+-- Facturacion
+
+

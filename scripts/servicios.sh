@@ -1,0 +1,40 @@
+# Sourced by pruebas.sh and iniciar.sh: installs what this Debian machine lacks, builds the
+# solution and starts what the program needs. DB_PORT (default 3316, the port of App.config)
+# lets several checkouts run side by side; the built .config files are pointed at it.
+RAIZ=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
+DB_PORT=${DB_PORT:-3316}
+DATOS=/tmp/ventas-mariadb-$DB_PORT
+export MONO_IOMAP=all
+
+instalar() {
+    local faltan="" p
+    for p in mono-devel mariadb-server xvfb xauth cups cups-client xdg-utils; do
+        dpkg -s $p >/dev/null 2>&1 || faltan="$faltan $p"
+    done
+    if [ -n "$faltan" ]; then
+        apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q $faltan
+    fi
+}
+
+compilar() {
+    dotnet build "$RAIZ/Ventas.slnx" -nologo -v q || return 1
+    [ "$DB_PORT" = 3316 ] || sed -i "s/Port=3316;/Port=$DB_PORT;/" "$RAIZ"/src/bin/Debug/*.config "$RAIZ"/tests/bin/Debug/*.config
+}
+
+sql() { mariadb -h127.0.0.1 -P"$DB_PORT" -uroot "$@"; }
+
+# MariaDB on 127.0.0.1:$DB_PORT with its own data directory, and the ventas database loaded anew from db/.
+iniciar_mariadb() {
+    if ! mariadb-admin -h127.0.0.1 -P"$DB_PORT" -uroot ping >/dev/null 2>&1; then
+        rm -rf "$DATOS" && mkdir -p "$DATOS"
+        mariadb-install-db --user=root --datadir="$DATOS" --auth-root-authentication-method=normal >/dev/null || return 1
+        (mariadbd --user=root --datadir="$DATOS" --port="$DB_PORT" --bind-address=127.0.0.1 --socket="$DATOS/mysqld.sock" >"$DATOS.log" 2>&1 &)
+        for i in $(seq 60); do mariadb-admin -h127.0.0.1 -P"$DB_PORT" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
+    fi
+    sql -e "DROP DATABASE IF EXISTS ventas; CREATE DATABASE ventas CHARACTER SET utf8mb4;" &&
+    sql ventas < "$RAIZ/db/schema.sql" && sql ventas < "$RAIZ/db/seed.sql"
+}
+
+iniciar_servicios() {
+    instalar && compilar && iniciar_mariadb
+}

@@ -1,0 +1,68 @@
+namespace Presentation.Formularios
+{
+    partial class frmPrincipal
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.panelAccesos = new System.Windows.Forms.FlowLayoutPanel();
+            this.tabRemisiones = new System.Windows.Forms.TabControl();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.lblSesion = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusStrip.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelAccesos
+            // 
+            this.panelAccesos.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelAccesos.Height = 40;
+            this.panelAccesos.Name = "panelAccesos";
+            this.panelAccesos.Padding = new System.Windows.Forms.Padding(4);
+            // 
+            // tabRemisiones
+            // 
+            this.tabRemisiones.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabRemisiones.Name = "tabRemisiones";
+            // 
+            // statusStrip
+            // 
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblSesion });
+            this.statusStrip.Name = "statusStrip";
+            // 
+            // lblSesion
+            // 
+            this.lblSesion.Name = "lblSesion";
+            // 
+            // frmPrincipal
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1100, 700);
+            this.Controls.Add(this.tabRemisiones);
+            this.Controls.Add(this.panelAccesos);
+            this.Controls.Add(this.statusStrip);
+            this.Name = "frmPrincipal";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Ventas";
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.FlowLayoutPanel panelAccesos;
+        private System.Windows.Forms.TabControl tabRemisiones;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.ToolStripStatusLabel lblSesion;
+    }
+}
