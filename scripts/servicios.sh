@@ -35,6 +35,16 @@ iniciar_mariadb() {
     sql ventas < "$RAIZ/db/schema.sql" && sql ventas < "$RAIZ/db/seed.sql"
 }
 
+# The printers of the seed as CUPS queues that print to /dev/null.
+iniciar_cups() {
+    grep -q '^FileDevice Yes' /etc/cups/cups-files.conf || echo 'FileDevice Yes' >> /etc/cups/cups-files.conf
+    lpstat -r 2>/dev/null | grep -q "is running" || { /usr/sbin/cupsd; for i in $(seq 20); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 0.5; done; }
+    local impresora
+    for impresora in Remisiones Reportes; do
+        lpstat -p $impresora >/dev/null 2>&1 || lpadmin -p $impresora -E -v file:///dev/null
+    done
+}
+
 iniciar_servicios() {
-    instalar && compilar && iniciar_mariadb
+    instalar && compilar && iniciar_mariadb && iniciar_cups
 }

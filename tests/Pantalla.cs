@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +37,18 @@ namespace tests
                 accion(formulario);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Answers the next MessageBox with respuesta; its text goes to mensajes.
+        /// </summary>
+        public static void responderMensaje(DialogResult respuesta, List<string> mensajes)
+        {
+            cuandoAparezca(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                mensajes.Add(control<string>(f, "msgbox_text"));
+                f.DialogResult = respuesta;
+            });
         }
     }
 }

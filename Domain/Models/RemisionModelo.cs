@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Linq;
+using Common.Cache;
+using Common.Catalogs;
+using Common.Entities;
+using Common.Enums;
+using Common.Objetos;
+using Common.ValueObjects;
+
+namespace Domain.Models
+{
+    public class RemisionModelo : ModeloBase
+    {
+        /// <summary>
+        /// A note of the current branch by consecutivo (its flow for the DTO's trip), or a
+        /// quotation by numeroCotizacion when that is given; with its customer, branch, type,
+        /// lines and flow. Null when there is none.
+        /// </summary>
+        public Remision buscar(RemisionDTO remisionDTO)
+        {
+            DataTable tabla = remisionDTO.numeroCotizacion > 0
+                ? consultar(@"SELECT r.*, s.descripcion sucursal, t.descripcion tipo FROM remisiones r JOIN sucursales s ON s.idSucursal = r.idSucursal
+                              LEFT JOIN tipos_remision t ON t.idTipo = r.idTipo WHERE r.numeroCotizacion = @numeroCotizacion AND r.idSucursal = @idSucursal",
+                            ("@numeroCotizacion", remisionDTO.numeroCotizacion), ("@idSucursal", UsuarioLoginCache.sucursalActual.idSucursal))
+                : consultar(@"SELECT r.*, s.descripcion sucursal, t.descripcion tipo FROM remisiones r JOIN sucursales s ON s.idSucursal = r.idSucursal
+                              LEFT JOIN tipos_remision t ON t.idTipo = r.idTipo WHERE r.consecutivo = @consecutivo AND r.consecutivo > 0 AND r.idSucursal = @idSucursal",
+                            ("@consecutivo", remisionDTO.consecutivo), ("@idSucursal", UsuarioLoginCache.sucursalActual.idSucursal));
+            if (tabla.Rows.Count == 0)
+                return null;
+
+            DataRow r = tabla.Rows[0];
+            Remision remision = new Remision
+            {
+                idRemision = Convert.ToInt64(r["idRemision"]),
+                consecutivo = Convert.ToInt32(r["consecutivo"]),
+                numeroCotizacion = Convert.ToInt32(r["numeroCotizacion"]),
+                numeroViaje = remisionDTO.numeroViaje,
+                tipoRemision = r["idTipo"] == DBNull.Value ? null : new CatalogoTipoRemision { idTipo = Convert.ToInt32(r["idTipo"]), descripcion = r["tipo"].ToString() },
+                cliente = new ClienteModelo().clientePorId(Convert.ToInt64(r["idCliente"])),
+                direccion = r["direccion"].ToString(),
+                entrecalles = r["entrecalles"].ToString(),
+                referencias = r["referencias"].ToString(),
+                sucursal = new Sucursal { idSucursal = Convert.ToInt64(r["idSucursal"]), descripcion = r["sucursal"].ToString() },
+                total = Convert.ToDouble(r["total"]),
+                estatus = (EstatusVentas)Enum.Parse(typeof(EstatusVentas), r["estatus"].ToString()),
+                fechaCreacion = Convert.ToDateTime(r["fechaCreacion"]),
+                usuarioCreacion = r["usuarioCreacion"].ToString(),
+                numeroImpresion = Convert.ToInt32(r["numeroImpresion"]),
+                impreso = Convert.ToBoolean(r["impreso"]),
+                pagado = Convert.ToBoolean(r["pagado"]),
+                fechaPago = r["fechaPago"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(r["fechaPago"]),
+                usuarioPago = r["usuarioPago"].ToString()
+            };
+            remision.productosRemision = consultar("SELECT * FROM productos_remision WHERE idRemision = @idRemision ORDER BY agrupadorPagina, idProductoRemision",
+                                                   ("@idRemision", remision.idRemision))
+                .AsEnumerable().Select(p => new ProductoRemision
+                {
+                    idProducto = Convert.ToInt64(p["idProducto"]),
+                    codigoInterno = p["codigoInterno"].ToString(),
+                    cantidad = Convert.ToDouble(p["cantidad"]),
+                    descripcion = p["descripcion"].ToString(),
+                    precio = Convert.ToDouble(p["precio"]),
+                    iva = Convert.ToDouble(p["iva"]),
+                    total = Convert.ToDouble(p["total"]),
+                    productoReferencia = Convert.ToInt64(p["productoReferencia"]),
+                    cantidadVenta = Convert.ToDouble(p["cantidadVenta"]),
+                    consecutivoPromocion = Convert.ToInt32(p["consecutivoPromocion"]),
+                    idIncidenciaCliente = Convert.ToInt64(p["idIncidenciaCliente"]),
+                    agrupadorPagina = Convert.ToInt32(p["agrupadorPagina"])
+                }).ToList();
+            remision.flujo = obtenerFlujoRemision(remision.idRemision, remisionDTO.numeroViaje);
+            return remision;
+        }
+
+        /// <summary>
+        /// The flow of a note on one trip; null when the note has none (a quotation).
+        /// </summary>
+        public FlujoRemision obtenerFlujoRemision(long idRemision, int numeroViaje)
+        {
+            return consultar("SELECT * FROM flujo_remision WHERE idRemision = @idRemision AND numeroViaje = @numeroViaje",
+                             ("@idRemision", idRemision), ("@numeroViaje", numeroViaje))
+                .AsEnumerable().Select(f => new FlujoRemision
+                {
+                    idRemision = idRemision,
+                    numeroViaje = numeroViaje,
+                    estatus = (FlujoPedido)Enum.Parse(typeof(FlujoPedido), f["estatus"].ToString()),
+                    fechaClienteLleva = f["fechaClienteLleva"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(f["fechaClienteLleva"])
+                }).FirstOrDefault();
+        }
+    }
+}
