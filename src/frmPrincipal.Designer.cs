@@ -16,6 +16,7 @@ namespace Presentation.Formularios
         private void InitializeComponent()
         {
             this.panelAccesos = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnRemision = new System.Windows.Forms.Button();
             this.tabRemisiones = new System.Windows.Forms.TabControl();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblSesion = new System.Windows.Forms.ToolStripStatusLabel();
@@ -24,10 +25,18 @@ namespace Presentation.Formularios
             // 
             // panelAccesos
             // 
+            this.panelAccesos.Controls.Add(this.btnRemision);
             this.panelAccesos.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelAccesos.Height = 40;
             this.panelAccesos.Name = "panelAccesos";
             this.panelAccesos.Padding = new System.Windows.Forms.Padding(4);
+            // 
+            // btnRemision
+            // 
+            this.btnRemision.Name = "btnRemision";
+            this.btnRemision.Size = new System.Drawing.Size(110, 28);
+            this.btnRemision.Text = "&Remisión";
+            this.btnRemision.Click += new System.EventHandler(this.btnRemision_Click);
             // 
             // tabRemisiones
             // 
@@ -61,6 +70,7 @@ namespace Presentation.Formularios
         }
 
         private System.Windows.Forms.FlowLayoutPanel panelAccesos;
+        private System.Windows.Forms.Button btnRemision;
         private System.Windows.Forms.TabControl tabRemisiones;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel lblSesion;

@@ -13,14 +13,10 @@ using Domain.Models;
 using Common.Entities;
 using Common.Services;
 using Common.ValueObjects;
-using WinFormAnimation;
 using Common.Clases;
 using System.IO.Ports;
 using System.Printing;
 using System.IO;
-using RazorEngine.Templating;
-using RazorEngine.Configuration;
-using RazorEngine;
 
 using Common.Entities.Mensajeria;
 using Presentation.Reportes;
@@ -73,10 +69,10 @@ namespace Presentation.Formularios
             }
 
             Cursor.Current = Cursors.WaitCursor;
-            // The counter is raised before the attempt, and every failure path below lowers it
-            // again. Any new early return after this point must also decrement it, or the count
-            // drifts.
-            if (!enviarCorreo)
+            // The counter is raised before a paper print, and every failure path below lowers it
+            // again. A PDF or an e-mail is no print and leaves it as it is. Any new early return
+            // after this point must also decrement it, or the count drifts.
+            if (!enviarCorreo && !imprimirPdf)
                 remision.numeroImpresion++;
 
             ImpresionSucursal impresionSucursal = UsuarioLoginCache.impresionSucursal;
@@ -93,7 +89,8 @@ namespace Presentation.Formularios
                 // is also undone.
                 Cursor.Current = Cursors.Default;
                 Mensajes.alert("No se pudo obtener la información para imprimir la Remisión, favor de intentarlo nuevamente.", this.Text);
-                remision.numeroImpresion--;
+                if (!enviarCorreo && !imprimirPdf)
+                    remision.numeroImpresion--;
                 return "";
             }
 
@@ -218,7 +215,8 @@ namespace Presentation.Formularios
             catch (Exception ex)
             {
                 Mensajes.alert("Error al Imprimir el pedido: \n" + ex, this.Text);
-                remision.numeroImpresion--;
+                if (!enviarCorreo && !imprimirPdf)
+                    remision.numeroImpresion--;
             }
 
             Cursor.Current = Cursors.Default;
@@ -629,6 +627,8 @@ namespace Presentation.Formularios
                     iOpenerPrincipalRemision.setTabName(this.Tag.ToString(), accionesRemision, validacionConsecutivo.ToString());
                 }
             }
+            else
+                Mensajes.alert("No se encontró la " + (accionesRemision == AccionesRemision.BUSCAR_REMISION ? "remisión" : "cotización") + " especificada. Favor de validar.", this.Text);
         }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Common.Cache;
@@ -7,6 +8,7 @@ using Common.Entities;
 using Common.Enums;
 using Common.Objetos;
 using Common.ValueObjects;
+using MySqlConnector;
 
 namespace Domain.Models
 {
@@ -87,6 +89,71 @@ namespace Domain.Models
                     estatus = (FlujoPedido)Enum.Parse(typeof(FlujoPedido), f["estatus"].ToString()),
                     fechaClienteLleva = f["fechaClienteLleva"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(f["fechaClienteLleva"])
                 }).FirstOrDefault();
+        }
+
+        public List<CatalogoTipoRemision> catalogoTiposRemision()
+        {
+            return consultar("SELECT idTipo, descripcion FROM tipos_remision ORDER BY idTipo").AsEnumerable()
+                .Select(r => new CatalogoTipoRemision { idTipo = Convert.ToInt32(r["idTipo"]), descripcion = r["descripcion"].ToString() }).ToList();
+        }
+
+        /// <summary>
+        /// Stores a new quotation of the branch (the next numeroCotizacion, consecutivo 0) or
+        /// replaces the header and lines of the given one; answers its numeroCotizacion.
+        /// </summary>
+        public int guardarCotizacion(Remision remision)
+        {
+            using (MySqlConnection conexion = abrirConexion())
+            using (MySqlTransaction transaccion = conexion.BeginTransaction())
+            {
+                var encabezado = new (string, object)[] { ("@idTipo", remision.tipoRemision.idTipo), ("@idCliente", remision.cliente.idCliente),
+                    ("@direccion", remision.direccion), ("@entrecalles", remision.entrecalles), ("@referencias", remision.referencias),
+                    ("@total", remision.total), ("@idRemision", remision.idRemision), ("@idSucursal", remision.sucursal.idSucursal), ("@usuario", remision.usuarioCreacion) };
+                if (remision.idRemision == 0)
+                {
+                    remision.numeroCotizacion = Convert.ToInt32(comando(conexion, transaccion, "SELECT COALESCE(MAX(numeroCotizacion), 0) + 1 FROM remisiones WHERE idSucursal = @idSucursal",
+                                                                        ("@idSucursal", remision.sucursal.idSucursal)).ExecuteScalar());
+                    MySqlCommand insertar = comando(conexion, transaccion, @"INSERT INTO remisiones (consecutivo, numeroCotizacion, idTipo, idCliente, direccion, entrecalles, referencias, idSucursal, total, estatus, fechaCreacion, usuarioCreacion)
+                        VALUES (0, @numeroCotizacion, @idTipo, @idCliente, @direccion, @entrecalles, @referencias, @idSucursal, @total, 'COTIZACION', NOW(), @usuario)",
+                        encabezado.Append(("@numeroCotizacion", remision.numeroCotizacion)).ToArray());
+                    insertar.ExecuteNonQuery();
+                    remision.idRemision = insertar.LastInsertedId;
+                }
+                else
+                {
+                    comando(conexion, transaccion, @"UPDATE remisiones SET idTipo = @idTipo, idCliente = @idCliente, direccion = @direccion, entrecalles = @entrecalles,
+                        referencias = @referencias, total = @total WHERE idRemision = @idRemision", encabezado).ExecuteNonQuery();
+                    comando(conexion, transaccion, "DELETE FROM productos_remision WHERE idRemision = @idRemision", ("@idRemision", remision.idRemision)).ExecuteNonQuery();
+                }
+                foreach (ProductoRemision p in remision.productosRemision)
+                    comando(conexion, transaccion, @"INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta, agrupadorPagina)
+                        VALUES (@idRemision, @idProducto, @codigoInterno, @cantidad, @descripcion, @precio, @iva, @total, @cantidadVenta, @agrupadorPagina)",
+                        ("@idRemision", remision.idRemision), ("@idProducto", p.idProducto), ("@codigoInterno", p.codigoInterno), ("@cantidad", p.cantidad),
+                        ("@descripcion", p.descripcion), ("@precio", p.precio), ("@iva", p.iva), ("@total", p.total), ("@cantidadVenta", p.cantidadVenta),
+                        ("@agrupadorPagina", p.agrupadorPagina)).ExecuteNonQuery();
+                transaccion.Commit();
+                return remision.numeroCotizacion;
+            }
+        }
+
+        /// <summary>
+        /// Turns a quotation into a note of the given type: the branch's next consecutivo, status
+        /// PENDIENTE and its flow PENDIENTE. Answers the consecutivo.
+        /// </summary>
+        public int convertir(long idRemision, int idTipo)
+        {
+            using (MySqlConnection conexion = abrirConexion())
+            using (MySqlTransaction transaccion = conexion.BeginTransaction())
+            {
+                int consecutivo = Convert.ToInt32(comando(conexion, transaccion, @"SELECT COALESCE(MAX(consecutivo), 0) + 1 FROM remisiones
+                    WHERE idSucursal = (SELECT idSucursal FROM remisiones WHERE idRemision = @idRemision)", ("@idRemision", idRemision)).ExecuteScalar());
+                comando(conexion, transaccion, "UPDATE remisiones SET consecutivo = @consecutivo, idTipo = @idTipo, estatus = 'PENDIENTE' WHERE idRemision = @idRemision",
+                        ("@consecutivo", consecutivo), ("@idTipo", idTipo), ("@idRemision", idRemision)).ExecuteNonQuery();
+                comando(conexion, transaccion, "INSERT INTO flujo_remision (idRemision, numeroViaje, estatus) VALUES (@idRemision, 0, 'PENDIENTE')",
+                        ("@idRemision", idRemision)).ExecuteNonQuery();
+                transaccion.Commit();
+                return consecutivo;
+            }
         }
     }
 }
