@@ -32,7 +32,9 @@ CREATE TABLE pagos (idPago BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(2
 
 
 -- Impresion
-
+CREATE TABLE auditoria (idAuditoria BIGINT AUTO_INCREMENT PRIMARY KEY, usuario VARCHAR(50), usuarioAutoriza VARCHAR(50), descripcion VARCHAR(250) NOT NULL, impresora VARCHAR(100), maquina VARCHAR(100), fecha DATETIME NOT NULL);
+CREATE TABLE impresiones_remision (idImpresion BIGINT AUTO_INCREMENT PRIMARY KEY, idRemision BIGINT NOT NULL, numeroImpresion INT NOT NULL, impresora VARCHAR(100), estatus VARCHAR(20) NOT NULL, usuario VARCHAR(50), maquina VARCHAR(100), fecha DATETIME NOT NULL);
+CREATE TABLE folios_rojos (idFolioRojo BIGINT AUTO_INCREMENT PRIMARY KEY, idElemento BIGINT NOT NULL, elemento VARCHAR(20) NOT NULL, numeroFolios INT NOT NULL, consecutivoElemento INT NOT NULL DEFAULT 0, abreviaturaSucursal VARCHAR(10), usuarioCreacion VARCHAR(50), fechaCreacion DATETIME NOT NULL, UNIQUE (idElemento, elemento));
 
 -- Notificaciones
 

@@ -50,7 +50,16 @@ INSERT INTO productos_ticket (idTicket, idProducto, codigoInterno, cantidad, des
 -- Creditos
 
 
--- Impresion
+-- Impresion: los folios rojos de la 1002 impresa; para las pruebas de impresion, 1020 sin imprimir (paginas 1 y 2) y 1021 impresa ya en proceso
+INSERT INTO folios_rojos (idElemento, elemento, numeroFolios, consecutivoElemento, abreviaturaSucursal, usuarioCreacion, fechaCreacion) VALUES (2, 'REMISION', 2, 1002, 'MTZ', 'admin', '2026-12-02 11:05:00');
+INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, entrecalles, referencias, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES
+ (20, 1020, 0, 1, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 1595, 'PENDIENTE', '2026-12-07 10:00:00', 'admin', 0, 0, 0),
+ (21, 1021, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 290, 'PENDIENTE', '2026-12-07 11:00:00', 'admin', 1, 1, 0);
+INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta, agrupadorPagina) VALUES
+ (20, 1, 'CEM001', 5, 'CEMENTO GRIS 50 KG', 250, 40, 1450, 5, 1),
+ (20, 3, 'BLK015', 10, 'BLOCK 15X20X40', 12.5, 2, 145, 10, 2),
+ (21, 1, 'CEM001', 1, 'CEMENTO GRIS 50 KG', 250, 40, 290, 1, 1);
+INSERT INTO flujo_remision VALUES (20, 0, 'PENDIENTE', NULL), (21, 0, 'EN_PROCESO', NULL);
 
 
 -- Envios, pagos y notificaciones

@@ -88,5 +88,27 @@ namespace Domain.Models
                     fechaClienteLleva = f["fechaClienteLleva"] == DBNull.Value ? (DateTime?)null : Convert.ToDateTime(f["fechaClienteLleva"])
                 }).FirstOrDefault();
         }
+
+        /// <summary>
+        /// Raises the stored print count of a note and records the print (printer, the note's
+        /// status, user, machine); on the first print, the note's pending flow moves to IMPRESO.
+        /// </summary>
+        public void actualizarNumeroImpresion(long idRemision, string nombreImpresora, EstatusVentas estatus)
+        {
+            using (var conexion = abrirConexion())
+            using (var transaccion = conexion.BeginTransaction())
+            {
+                comando(conexion, transaccion, "UPDATE remisiones SET numeroImpresion = numeroImpresion + 1, impreso = 1 WHERE idRemision = @idRemision",
+                        ("@idRemision", idRemision)).ExecuteNonQuery();
+                comando(conexion, transaccion, @"INSERT INTO impresiones_remision (idRemision, numeroImpresion, impresora, estatus, usuario, maquina, fecha)
+                                                 SELECT idRemision, numeroImpresion, @impresora, @estatus, @usuario, @maquina, NOW() FROM remisiones WHERE idRemision = @idRemision",
+                        ("@idRemision", idRemision), ("@impresora", nombreImpresora), ("@estatus", estatus.ToString()),
+                        ("@usuario", UsuarioLoginCache.username), ("@maquina", Environment.MachineName)).ExecuteNonQuery();
+                comando(conexion, transaccion, @"UPDATE flujo_remision f JOIN remisiones r ON r.idRemision = f.idRemision SET f.estatus = 'IMPRESO'
+                                                 WHERE f.idRemision = @idRemision AND r.numeroImpresion = 1 AND f.estatus = 'PENDIENTE'",
+                        ("@idRemision", idRemision)).ExecuteNonQuery();
+                transaccion.Commit();
+            }
+        }
     }
 }
