@@ -8,7 +8,7 @@ export MONO_IOMAP=all
 
 instalar() {
     local faltan="" p
-    for p in mono-devel mariadb-server xvfb xauth cups cups-client xdg-utils; do
+    for p in mono-devel mariadb-server xvfb xauth cups cups-client xdg-utils poppler-utils; do
         dpkg -s $p >/dev/null 2>&1 || faltan="$faltan $p"
     done
     if [ -n "$faltan" ]; then

@@ -30,8 +30,8 @@ namespace CrystalDecisions.CrystalReports.Engine
 
         public PrintOptions PrintOptions { get; } = new PrintOptions();
 
-        /// <summary>Where PrintToPrinter leaves what it prints.</summary>
-        public static string carpetaImpresiones => Path.Combine(Path.GetTempPath(), "ventas-impresiones");
+        // Where PrintToPrinter leaves what it prints (the README names it).
+        private static string carpetaImpresiones => Path.Combine(Path.GetTempPath(), "ventas-impresiones");
 
         public void SetDataSource(DataSet dataSet)
         {
