@@ -39,6 +39,7 @@ namespace Presentation.Formularios
             this.lblTotal = new System.Windows.Forms.Label();
             this.txtTotal = new System.Windows.Forms.TextBox();
             this.btnNueva = new System.Windows.Forms.Button();
+            this.btnAgregarProducto = new System.Windows.Forms.Button();
             this.btnCotizar = new System.Windows.Forms.Button();
             this.btnConvertir = new System.Windows.Forms.Button();
             this.btnImprimir = new System.Windows.Forms.Button();
@@ -208,7 +209,7 @@ namespace Presentation.Formularios
             this.dgvProductos.Location = new System.Drawing.Point(12, 160);
             this.dgvProductos.Name = "dgvProductos";
             this.dgvProductos.Size = new System.Drawing.Size(1040, 330);
-            this.dgvProductos.AllowUserToAddRows = true;
+            this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvProductos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colCodigo, this.colDescripcion, this.colCantidad, this.colPrecio, this.colIva, this.colTotal });
             this.dgvProductos.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductos_CellEndEdit);
@@ -272,7 +273,7 @@ namespace Presentation.Formularios
             // 
             // layoutBotones
             // 
-            this.layoutBotones.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnNueva, this.btnCotizar, this.btnConvertir, this.btnImprimir, this.btnPdf, this.btnEnviarPorCorreo, this.btnEnviar, this.btnPagar, this.btnCfdi, this.btnCancelar });
+            this.layoutBotones.Controls.AddRange(new System.Windows.Forms.Control[] { this.btnNueva, this.btnAgregarProducto, this.btnCotizar, this.btnConvertir, this.btnImprimir, this.btnPdf, this.btnEnviarPorCorreo, this.btnEnviar, this.btnPagar, this.btnCfdi, this.btnCancelar });
             this.layoutBotones.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.layoutBotones.Name = "layoutBotones";
             this.layoutBotones.Size = new System.Drawing.Size(1064, 40);
@@ -280,70 +281,77 @@ namespace Presentation.Formularios
             // btnNueva
             // 
             this.btnNueva.Name = "btnNueva";
-            this.btnNueva.Size = new System.Drawing.Size(100, 30);
+            this.btnNueva.Size = new System.Drawing.Size(92, 30);
             this.btnNueva.Text = "&Nueva";
             this.btnNueva.Click += new System.EventHandler(this.btnNueva_Click);
+            // 
+            // btnAgregarProducto
+            // 
+            this.btnAgregarProducto.Name = "btnAgregarProducto";
+            this.btnAgregarProducto.Size = new System.Drawing.Size(120, 30);
+            this.btnAgregarProducto.Text = "&Agregar producto";
+            this.btnAgregarProducto.Click += new System.EventHandler(this.btnAgregarProducto_Click);
             // 
             // btnCotizar
             // 
             this.btnCotizar.Name = "btnCotizar";
-            this.btnCotizar.Size = new System.Drawing.Size(100, 30);
+            this.btnCotizar.Size = new System.Drawing.Size(92, 30);
             this.btnCotizar.Text = "C&otizar";
             this.btnCotizar.Click += new System.EventHandler(this.btnCotizar_Click);
             // 
             // btnConvertir
             // 
             this.btnConvertir.Name = "btnConvertir";
-            this.btnConvertir.Size = new System.Drawing.Size(100, 30);
+            this.btnConvertir.Size = new System.Drawing.Size(92, 30);
             this.btnConvertir.Text = "Con&vertir en...";
             this.btnConvertir.Click += new System.EventHandler(this.btnConvertir_Click);
             // 
             // btnImprimir
             // 
             this.btnImprimir.Name = "btnImprimir";
-            this.btnImprimir.Size = new System.Drawing.Size(100, 30);
+            this.btnImprimir.Size = new System.Drawing.Size(92, 30);
             this.btnImprimir.Text = "&Imprimir";
             this.btnImprimir.Click += new System.EventHandler(this.btnImprimir_Click);
             // 
             // btnPdf
             // 
             this.btnPdf.Name = "btnPdf";
-            this.btnPdf.Size = new System.Drawing.Size(100, 30);
+            this.btnPdf.Size = new System.Drawing.Size(92, 30);
             this.btnPdf.Text = "P&DF";
             this.btnPdf.Click += new System.EventHandler(this.btnPdf_Click);
             // 
             // btnEnviarPorCorreo
             // 
             this.btnEnviarPorCorreo.Name = "btnEnviarPorCorreo";
-            this.btnEnviarPorCorreo.Size = new System.Drawing.Size(100, 30);
+            this.btnEnviarPorCorreo.Size = new System.Drawing.Size(92, 30);
             this.btnEnviarPorCorreo.Text = "Co&rreo";
             this.btnEnviarPorCorreo.Click += new System.EventHandler(this.btnEnviarPorCorreo_Click);
             // 
             // btnEnviar
             // 
             this.btnEnviar.Name = "btnEnviar";
-            this.btnEnviar.Size = new System.Drawing.Size(100, 30);
+            this.btnEnviar.Size = new System.Drawing.Size(92, 30);
             this.btnEnviar.Text = "&Enviar";
             this.btnEnviar.Click += new System.EventHandler(this.btnEnviar_Click);
             // 
             // btnPagar
             // 
             this.btnPagar.Name = "btnPagar";
-            this.btnPagar.Size = new System.Drawing.Size(100, 30);
+            this.btnPagar.Size = new System.Drawing.Size(92, 30);
             this.btnPagar.Text = "&Pagar";
             this.btnPagar.Click += new System.EventHandler(this.btnPagar_Click);
             // 
             // btnCfdi
             // 
             this.btnCfdi.Name = "btnCfdi";
-            this.btnCfdi.Size = new System.Drawing.Size(100, 30);
+            this.btnCfdi.Size = new System.Drawing.Size(92, 30);
             this.btnCfdi.Text = "CF&DI";
             this.btnCfdi.Click += new System.EventHandler(this.btnCfdi_Click);
             // 
             // btnCancelar
             // 
             this.btnCancelar.Name = "btnCancelar";
-            this.btnCancelar.Size = new System.Drawing.Size(100, 30);
+            this.btnCancelar.Size = new System.Drawing.Size(92, 30);
             this.btnCancelar.Text = "Cancelar";
             // 
             // frmRemision
@@ -410,6 +418,7 @@ namespace Presentation.Formularios
         private System.Windows.Forms.Label lblTotal;
         private System.Windows.Forms.TextBox txtTotal;
         private System.Windows.Forms.Button btnNueva;
+        private System.Windows.Forms.Button btnAgregarProducto;
         private System.Windows.Forms.Button btnCotizar;
         private System.Windows.Forms.Button btnConvertir;
         private System.Windows.Forms.Button btnImprimir;

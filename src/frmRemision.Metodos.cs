@@ -76,7 +76,7 @@ namespace Presentation.Formularios
             lblEstatus.Text = "";
             imgEstatus.Image = null;
             lblCintaVacia.Visible = btnFolioRojo.Visible = lblMensaje.Visible = false;
-            btnCotizar.Enabled = true;
+            btnCotizar.Enabled = btnAgregarProducto.Enabled = true;
             btnConvertir.Enabled = btnImprimir.Enabled = btnPdf.Enabled = btnEnviarPorCorreo.Enabled = false;
             btnEnviar.Enabled = btnPagar.Enabled = btnCfdi.Enabled = btnCancelar.Enabled = false;
             btnEnviar.Visible = btnEnviarPorCorreo.Visible = true;
@@ -158,7 +158,7 @@ namespace Presentation.Formularios
             modificandoCotizacion = false;
 
             Common.Utils.Utils.pintarEstatus(remision.estatus, lblEstatus, remision.impreso, false, "", null);
-            btnCotizar.Enabled = btnConvertir.Enabled = esCotizacion;
+            btnCotizar.Enabled = btnConvertir.Enabled = btnAgregarProducto.Enabled = esCotizacion;
             btnImprimir.Enabled = btnPdf.Enabled = btnEnviarPorCorreo.Enabled = remision.estatus != EstatusVentas.CANCELADO;
             btnPagar.Text = remision.pagado ? "&Ver Pagos" : "&Pagar";
             btnPagar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_REM_PAGAR") && (remision.pagado || remision.estatus == EstatusVentas.PENDIENTE);
@@ -232,7 +232,7 @@ namespace Presentation.Formularios
         /// </summary>
         private List<ProductoRemision> productosCapturados()
         {
-            return dgvProductos.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Tag != null).Select(r =>
+            return dgvProductos.Rows.Cast<DataGridViewRow>().Where(r => r.Tag != null).Select(r =>
             {
                 ProductoRemision producto = (ProductoRemision)r.Tag;
                 producto.cantidad = producto.cantidadVenta = double.Parse(r.Cells[colCantidad.Index].Value.ToString());
@@ -243,7 +243,7 @@ namespace Presentation.Formularios
 
         private void calcularTotal()
         {
-            txtTotal.Text = dgvProductos.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && r.Cells[colTotal.Index].Value != null)
+            txtTotal.Text = dgvProductos.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[colTotal.Index].Value != null)
                 .Sum(r => double.Parse(r.Cells[colTotal.Index].Value.ToString())).ToString("N");
         }
 
@@ -283,6 +283,15 @@ namespace Presentation.Formularios
                 modificandoCotizacion = remision != null;
             }
             calcularTotal();
+        }
+
+        /// <summary>
+        /// A new empty line whose code the user types.
+        /// </summary>
+        private void btnAgregarProducto_Click(object sender, EventArgs e)
+        {
+            dgvProductos.CurrentCell = dgvProductos.Rows[dgvProductos.Rows.Add()].Cells[colCodigo.Index];
+            dgvProductos.BeginEdit(true);
         }
 
         private void frmRemision_KeyDown(object sender, KeyEventArgs e)
