@@ -64,6 +64,9 @@ namespace CrystalDecisions.CrystalReports.Engine
             foreach (int posicion in posiciones)
                 pdf.Append(posicion.ToString("D10") + " 00000 n \n");
             pdf.Append(string.Format("trailer\n<< /Size {0} /Root 1 0 R >>\nstartxref\n{1}\n%%EOF\n", objetos.Count + 1, xref));
+            // Mono's file streams read a Windows path's backslashes as separators, where its
+            // Directory.CreateDirectory did not: make the folder the stream will write into.
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName.Replace('\\', '/'))));
             File.WriteAllBytes(fileName, Encoding.GetEncoding(28591).GetBytes(pdf.ToString()));
         }
 
