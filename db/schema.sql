@@ -35,6 +35,7 @@ CREATE TABLE pagos (idPago BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(2
 
 
 -- Notificaciones
+CREATE TABLE notificaciones (idNotificacion BIGINT AUTO_INCREMENT PRIMARY KEY, tipo VARCHAR(20) NOT NULL, mensaje VARCHAR(500) NOT NULL, idSucursalOrigen BIGINT NOT NULL, idSucursalDestino BIGINT NOT NULL, estatus VARCHAR(20) NOT NULL, comentarioEstatus VARCHAR(250), usuarioCreacion VARCHAR(50), fechaCreacion DATETIME NOT NULL, fechaModificacion DATETIME, usuarioModificacion VARCHAR(50), vigencia DATETIME, idRemision BIGINT NOT NULL);
 
 
 -- Facturacion

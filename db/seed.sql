@@ -53,7 +53,12 @@ INSERT INTO productos_ticket (idTicket, idProducto, codigoInterno, cantidad, des
 -- Impresion
 
 
--- Envios, pagos y notificaciones
+-- Envios, pagos y notificaciones: 1005 sale de MATRIZ a SUCURSAL NORTE; pago en efectivo de 1004; 1061 impresa, sin envio ni pago
+INSERT INTO envios (idRemision, tipo, idSucursalOrigen, idSucursalDestino, numeroViaje, estatus, leyendaModoEnvio, comentarios, consecutivo, usuarioCreacion, fechaCreacion) VALUES (5, 'SALIDA', 1, 2, 0, 'EN_CINTA', 'ENTREGA EN SUCURSAL NORTE', 'CLIENTE RECOGE', 1005, 'admin', '2026-12-05 16:30:00');
+INSERT INTO pagos (elemento, idElemento, idFormaPago, monto, fecha, fechaElemento, maquina, estatus, cambio, usuarioReportar, usuario, consecutivoElemento, idSucursalElemento) VALUES ('REMISION', 4, 1, 580, '2026-12-04 10:00:00', '2026-12-04 09:30:00', @@hostname, 'NORMAL', 20, 'admin', 'admin', 1004, 1);
+INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES (61, 1061, 0, 1, 1, 'HIDALGO 12, CENTRO', 1, 464, 'PENDIENTE', '2026-12-07 10:00:00', 'admin', 1, 1, 0);
+INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta) VALUES (61, 4, 'ARE001', 1, 'ARENA M3', 400, 64, 464, 1);
+INSERT INTO flujo_remision VALUES (61, 0, 'IMPRESO', NULL);
 
 
 -- Facturacion

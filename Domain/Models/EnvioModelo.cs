@@ -1,4 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Common.Entities;
+using Common.Enums;
+using Common.Objetos;
 using Common.ValueObjects;
+using MySqlConnector;
 
 namespace Domain.Models
 {
@@ -11,6 +19,63 @@ namespace Domain.Models
         public EnvioModelo(TipoConexion tipoConexion)
         {
             this.tipoConexion = tipoConexion;
+        }
+
+        /// <summary>
+        /// Stores a shipment of a note and puts the note's flow for the shipment's trip on the
+        /// shipment's status, in one transaction; answers the new idEnvio.
+        /// </summary>
+        public long guardar(Envio envio)
+        {
+            using (MySqlConnection conexion = abrirConexion())
+            using (MySqlTransaction transaccion = conexion.BeginTransaction())
+            {
+                MySqlCommand cmd = comando(conexion, transaccion, @"INSERT INTO envios (idRemision, tipo, idSucursalOrigen, idSucursalDestino, numeroViaje, estatus, leyendaModoEnvio, comentarios, consecutivo, usuarioCreacion, fechaCreacion)
+                                                                   VALUES (@idRemision, @tipo, @idSucursalOrigen, @idSucursalDestino, @numeroViaje, @estatus, @leyendaModoEnvio, @comentarios, @consecutivo, @usuarioCreacion, @fechaCreacion)",
+                                           ("@idRemision", envio.remision.idRemision), ("@tipo", envio.tipo.ToString()), ("@idSucursalOrigen", envio.sucursalOrigen.idSucursal),
+                                           ("@idSucursalDestino", envio.sucursalDestino.idSucursal), ("@numeroViaje", envio.numeroViaje), ("@estatus", envio.estatus.ToString()),
+                                           ("@leyendaModoEnvio", envio.leyendaModoEnvio), ("@comentarios", envio.comentarios), ("@consecutivo", envio.remision.consecutivo),
+                                           ("@usuarioCreacion", envio.usuarioCreacion), ("@fechaCreacion", envio.fechaCreacion));
+                cmd.ExecuteNonQuery();
+                comando(conexion, transaccion, @"INSERT INTO flujo_remision (idRemision, numeroViaje, estatus) VALUES (@idRemision, @numeroViaje, @estatus)
+                                                 ON DUPLICATE KEY UPDATE estatus = @estatus",
+                        ("@idRemision", envio.remision.idRemision), ("@numeroViaje", envio.numeroViaje), ("@estatus", envio.estatus.ToString())).ExecuteNonQuery();
+                transaccion.Commit();
+                return cmd.LastInsertedId;
+            }
+        }
+
+        /// <summary>
+        /// The latest shipment of a note of the given type (NINGUNO: of any type); existe is false
+        /// when the note has none.
+        /// </summary>
+        public EnvioDTO obtenerEnvio(long idRemision, TipoEnvio tipo)
+        {
+            return consultar("SELECT * FROM envios WHERE idRemision = @idRemision AND (@tipo = 'NINGUNO' OR tipo = @tipo) ORDER BY idEnvio DESC LIMIT 1",
+                             ("@idRemision", idRemision), ("@tipo", tipo.ToString()))
+                .AsEnumerable().Select(r => new EnvioDTO
+                {
+                    existe = true,
+                    idEnvio = Convert.ToInt64(r["idEnvio"]),
+                    idRemision = idRemision,
+                    consecutivo = Convert.ToInt32(r["consecutivo"]),
+                    numeroViaje = Convert.ToInt32(r["numeroViaje"]),
+                    idSucursalOrigen = Convert.ToInt64(r["idSucursalOrigen"]),
+                    idSucursalDestino = Convert.ToInt64(r["idSucursalDestino"]),
+                    idSucursalVerificacion = Convert.ToInt64(r["idSucursalVerificacion"]),
+                    leyendaModoEnvio = r["leyendaModoEnvio"].ToString(),
+                    estatus = (FlujoPedido)Enum.Parse(typeof(FlujoPedido), r["estatus"].ToString()),
+                    tipo = (TipoEnvio)Enum.Parse(typeof(TipoEnvio), r["tipo"].ToString())
+                }).FirstOrDefault() ?? new EnvioDTO { idRemision = idRemision, tipo = tipo };
+        }
+
+        /// <summary>
+        /// The real branches (without -1 NINGUNA), for the shipment form.
+        /// </summary>
+        public List<Sucursal> sucursales()
+        {
+            return consultar("SELECT idSucursal, descripcion FROM sucursales WHERE idSucursal > 0 ORDER BY idSucursal")
+                .AsEnumerable().Select(r => new Sucursal { idSucursal = Convert.ToInt64(r["idSucursal"]), descripcion = r["descripcion"].ToString() }).ToList();
         }
     }
 }
