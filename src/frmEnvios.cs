@@ -51,7 +51,9 @@ namespace Presentation.Formularios
             cboSucursalDestino.Enabled = false;
             txtLeyendaModoEnvio.Text = envioDTO.leyendaModoEnvio;
             txtLeyendaModoEnvio.ReadOnly = true;
-            txtComentarios.ReadOnly = true;
+            // The DTO carries no comments.
+            lblComentarios.Visible = false;
+            txtComentarios.Visible = false;
             lblEstatus.Text = "Estatus: " + envioDTO.estatus.ToString();
             btnGuardar.Visible = false;
             this.ShowDialog(owner);

@@ -137,6 +137,7 @@ namespace Presentation.Formularios
             // 
             this.dgvPagos.AllowUserToAddRows = false;
             this.dgvPagos.AllowUserToDeleteRows = false;
+            this.dgvPagos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvPagos.Location = new System.Drawing.Point(12, 75);
             this.dgvPagos.Name = "dgvPagos";
             this.dgvPagos.ReadOnly = true;

@@ -35,7 +35,7 @@ namespace Domain.Models
         /// </summary>
         public DataTable pagosElemento(long idRemision)
         {
-            return consultar(@"SELECT p.idPago, p.fecha, f.descripcion formaPago, p.monto, p.cambio, p.referencia, p.usuario, p.maquina FROM pagos p
+            return consultar(@"SELECT p.fecha, f.descripcion formaPago, p.monto, p.cambio, p.referencia, p.usuario, p.maquina FROM pagos p
                                JOIN formas_pago f ON f.idFormaPago = p.idFormaPago WHERE p.elemento = 'REMISION' AND p.idElemento = @idRemision ORDER BY p.idPago",
                              ("@idRemision", idRemision));
         }
