@@ -37,6 +37,7 @@ CREATE TABLE impresiones_remision (idImpresion BIGINT AUTO_INCREMENT PRIMARY KEY
 CREATE TABLE folios_rojos (idFolioRojo BIGINT AUTO_INCREMENT PRIMARY KEY, idElemento BIGINT NOT NULL, elemento VARCHAR(20) NOT NULL, numeroFolios INT NOT NULL, consecutivoElemento INT NOT NULL DEFAULT 0, abreviaturaSucursal VARCHAR(10), usuarioCreacion VARCHAR(50), fechaCreacion DATETIME NOT NULL, UNIQUE (idElemento, elemento));
 
 -- Notificaciones
+CREATE TABLE notificaciones (idNotificacion BIGINT AUTO_INCREMENT PRIMARY KEY, tipo VARCHAR(20) NOT NULL, mensaje VARCHAR(500) NOT NULL, idSucursalOrigen BIGINT NOT NULL, idSucursalDestino BIGINT NOT NULL, estatus VARCHAR(20) NOT NULL, comentarioEstatus VARCHAR(250), usuarioCreacion VARCHAR(50), fechaCreacion DATETIME NOT NULL, fechaModificacion DATETIME, usuarioModificacion VARCHAR(50), vigencia DATETIME, idRemision BIGINT NOT NULL);
 
 
 -- Facturacion
