@@ -29,7 +29,8 @@ CREATE TABLE formas_pago (idFormaPago INT PRIMARY KEY, descripcion VARCHAR(50) N
 CREATE TABLE pagos (idPago BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(20) NOT NULL, idElemento BIGINT NOT NULL, idFormaPago INT NOT NULL, monto DOUBLE NOT NULL, fecha DATETIME NOT NULL, fechaElemento DATETIME, maquina VARCHAR(100), estatus VARCHAR(20) NOT NULL, comision DOUBLE NOT NULL DEFAULT 0, cambio DOUBLE NOT NULL DEFAULT 0, referencia VARCHAR(100), usuarioReportar VARCHAR(50), usuario VARCHAR(50), consecutivoElemento INT NOT NULL DEFAULT 0, idSucursalElemento BIGINT NOT NULL);
 
 -- Creditos
-
+CREATE TABLE creditos (idCredito BIGINT AUTO_INCREMENT PRIMARY KEY, idCliente BIGINT NOT NULL UNIQUE, creditoActual DOUBLE NOT NULL DEFAULT 0, creditoMaximo DOUBLE NOT NULL DEFAULT 0, fechaCreacion DATETIME NOT NULL, usuarioCreacion VARCHAR(50), fechaModificacion DATETIME NULL, usuarioModificacion VARCHAR(50));
+CREATE TABLE movimientos_credito (idMovimientoCredito BIGINT AUTO_INCREMENT PRIMARY KEY, idCredito BIGINT NOT NULL, tipo VARCHAR(10) NOT NULL, origen VARCHAR(10) NOT NULL, fechaOrigen DATETIME NOT NULL, idSucursal BIGINT NOT NULL, folio INT NOT NULL DEFAULT 0, comentarios VARCHAR(250), montoInicial DOUBLE NOT NULL, monto DOUBLE NOT NULL, montoFinal DOUBLE NOT NULL, idFormaPago INT NOT NULL DEFAULT -1, referencia VARCHAR(100), idRemision BIGINT NOT NULL DEFAULT 0, procesado BOOLEAN NOT NULL DEFAULT 0, fechaCreacion DATETIME NOT NULL, usuarioCreacion VARCHAR(50));
 
 -- Impresion
 

@@ -48,7 +48,13 @@ INSERT INTO productos_ticket (idTicket, idProducto, codigoInterno, cantidad, des
  (2, 1, 'CEM001', 1, 'CEMENTO GRIS 50 KG', 250, 40, 290, 1);
 
 -- Creditos
-
+-- El cliente 1 con un maximo de 5000, la nota 1004 y dos cargos sin procesar y un abono; el cliente 2 sin credito
+INSERT INTO creditos VALUES (1, 1, -680, 5000, '2026-12-01 09:00:00', 'admin', '2026-12-07 12:00:00', 'admin');
+INSERT INTO movimientos_credito (idCredito, tipo, origen, fechaOrigen, idSucursal, folio, comentarios, montoInicial, monto, montoFinal, idFormaPago, referencia, idRemision, procesado, fechaCreacion, usuarioCreacion) VALUES
+ (1, 'CARGO', 'REMISION', '2026-12-04 09:30:00', 1, 1004, 'NOTA 1004 A CREDITO', 0, -580, -580, -1, '', 4, 0, '2026-12-04 09:35:00', 'admin'),
+ (1, 'CARGO', 'NINGUNO', '2026-12-05 10:00:00', 1, 0, 'FLETE', -580, -300, -880, -1, '', 0, 0, '2026-12-05 10:00:00', 'admin'),
+ (1, 'CARGO', 'NINGUNO', '2026-12-06 10:00:00', 1, 0, 'MANIOBRAS', -880, -200, -1080, -1, '', 0, 0, '2026-12-06 10:00:00', 'admin'),
+ (1, 'ABONO', 'NINGUNO', '2026-12-07 12:00:00', 1, 0, 'ABONO EN EFECTIVO', -1080, 400, -680, 1, '', 0, 0, '2026-12-07 12:00:00', 'admin');
 
 -- Impresion
 

@@ -16,6 +16,7 @@ namespace Presentation.Formularios
         private void InitializeComponent()
         {
             this.panelAccesos = new System.Windows.Forms.FlowLayoutPanel();
+            this.btnCreditos = new System.Windows.Forms.Button();
             this.tabRemisiones = new System.Windows.Forms.TabControl();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblSesion = new System.Windows.Forms.ToolStripStatusLabel();
@@ -28,6 +29,14 @@ namespace Presentation.Formularios
             this.panelAccesos.Height = 40;
             this.panelAccesos.Name = "panelAccesos";
             this.panelAccesos.Padding = new System.Windows.Forms.Padding(4);
+            this.panelAccesos.Controls.Add(this.btnCreditos);
+            // 
+            // btnCreditos
+            // 
+            this.btnCreditos.AutoSize = true;
+            this.btnCreditos.Name = "btnCreditos";
+            this.btnCreditos.Text = "Créditos";
+            this.btnCreditos.Click += new System.EventHandler(this.btnCreditos_Click);
             // 
             // tabRemisiones
             // 
@@ -61,6 +70,7 @@ namespace Presentation.Formularios
         }
 
         private System.Windows.Forms.FlowLayoutPanel panelAccesos;
+        private System.Windows.Forms.Button btnCreditos;
         private System.Windows.Forms.TabControl tabRemisiones;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel lblSesion;

@@ -15,5 +15,10 @@ namespace Presentation.Formularios
             lblSesion.Text = string.Format("Usuario: {0}   Sucursal: {1}   Equipo: {2}", UsuarioLoginCache.username,
                                            UsuarioLoginCache.sucursalActual.descripcion, Environment.MachineName);
         }
+
+        private void btnCreditos_Click(object sender, EventArgs e)
+        {
+            new frmCreditos().Show(this);
+        }
     }
 }
