@@ -30,7 +30,7 @@ namespace Presentation.Formularios
         public long inicializar(Envio envio, IWin32Window owner)
         {
             this.envio = envio;
-            List<Sucursal> sucursales = envioModelo.sucursales();
+            List<Sucursal> sucursales = new SucursalModelo().catalogo(false);
             lblRemision.Text = "Remisión: " + envio.remision.consecutivo.ToString("000000");
             txtSucursalOrigen.Text = UsuarioLoginCache.sucursalActual.descripcion;
             cboSucursalDestino.DataSource = sucursales.Where(s => s.idSucursal != UsuarioLoginCache.sucursalActual.idSucursal).ToList();
@@ -44,7 +44,7 @@ namespace Presentation.Formularios
         /// </summary>
         public void cargarEnvio(EnvioDTO envioDTO, IWin32Window owner)
         {
-            List<Sucursal> sucursales = envioModelo.sucursales();
+            List<Sucursal> sucursales = new SucursalModelo().catalogo(false);
             lblRemision.Text = "Remisión: " + envioDTO.consecutivo.ToString("000000");
             txtSucursalOrigen.Text = sucursales.Where(s => s.idSucursal == envioDTO.idSucursalOrigen).Select(s => s.descripcion).FirstOrDefault();
             cboSucursalDestino.DataSource = sucursales.Where(s => s.idSucursal == envioDTO.idSucursalDestino).ToList();

@@ -55,5 +55,10 @@ namespace Presentation.Formularios
             pestana.Text = accion == AccionesRemision.BUSCAR_REMISION ? "Remisión " + texto
                          : accion == AccionesRemision.BUSCAR_COTIZACION ? "Cotización " + texto : texto;
         }
+
+        private void btnCreditos_Click(object sender, EventArgs e)
+        {
+            new frmCreditos().Show(this);
+        }
     }
 }

@@ -9,17 +9,16 @@ namespace Domain.Models
     public class FormaPagoModelo : ModeloBase
     {
         /// <summary>
-        /// Every payment method, by id.
+        /// Every payment method, by id (1 is cash).
         /// </summary>
-        public IEnumerable<FormaPago> catalogo()
+        public List<FormaPago> catalogo()
         {
-            return consultar("SELECT * FROM formas_pago ORDER BY idFormaPago")
-                .AsEnumerable().Select(r => new FormaPago
-                {
-                    idFormaPago = Convert.ToInt32(r["idFormaPago"]),
-                    descripcion = r["descripcion"].ToString(),
-                    requiereReferencia = Convert.ToBoolean(r["requiereReferencia"])
-                }).ToList();
+            return consultar("SELECT * FROM formas_pago ORDER BY idFormaPago").AsEnumerable().Select(r => new FormaPago
+            {
+                idFormaPago = Convert.ToInt32(r["idFormaPago"]),
+                descripcion = r["descripcion"].ToString(),
+                requiereReferencia = Convert.ToBoolean(r["requiereReferencia"])
+            }).ToList();
         }
     }
 }
