@@ -38,5 +38,13 @@ CREATE TABLE pagos (idPago BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(2
 
 
 -- Facturacion
+CREATE TABLE configuracion_contpaqi (sistema VARCHAR(30), maquina VARCHAR(100), idSucursal BIGINT, tipo VARCHAR(10) NOT NULL, serie VARCHAR(10) NOT NULL, codigoConcepto VARCHAR(20) NOT NULL, idEmpresaContpaq INT NOT NULL, SdkRutaEmpresa VARCHAR(250) NOT NULL, SdkRutaComprobantes VARCHAR(250) NOT NULL, url VARCHAR(250), PRIMARY KEY (sistema, maquina, idSucursal));
+CREATE TABLE configuracion_correo (codigo VARCHAR(10) PRIMARY KEY, servidor VARCHAR(100) NOT NULL, puerto INT NOT NULL, `ssl` BOOLEAN NOT NULL DEFAULT 0, usuario VARCHAR(100), contrasena VARCHAR(100), remitente VARCHAR(150) NOT NULL);
+CREATE TABLE datos_fiscales (idDatosFiscales BIGINT AUTO_INCREMENT PRIMARY KEY, idCliente BIGINT NOT NULL DEFAULT 0, rfc VARCHAR(13) NOT NULL, nombreRazonSocial VARCHAR(250) NOT NULL, calle VARCHAR(100), numeroExterior VARCHAR(20), colonia VARCHAR(100), codigoPostal VARCHAR(10) NOT NULL, municipio VARCHAR(100), estado VARCHAR(100), pais VARCHAR(100), correo VARCHAR(150), correo2 VARCHAR(150), correo3 VARCHAR(150), regimenFiscal VARCHAR(5) NOT NULL, usoCfdi VARCHAR(5) NOT NULL);
+CREATE TABLE sat_forma_pago (formaPago VARCHAR(5) PRIMARY KEY, descripcion VARCHAR(100) NOT NULL, activo BOOLEAN NOT NULL DEFAULT 1);
+CREATE TABLE sat_metodo_pago (metodoPago VARCHAR(5) PRIMARY KEY, descripcion VARCHAR(100) NOT NULL, activo BOOLEAN NOT NULL DEFAULT 1);
+CREATE TABLE sat_regimen_fiscal (regimenFiscal VARCHAR(5) PRIMARY KEY, descripcion VARCHAR(150) NOT NULL, activo BOOLEAN NOT NULL DEFAULT 1);
+CREATE TABLE sat_uso_cfdi (usoCfdi VARCHAR(5) PRIMARY KEY, descripcion VARCHAR(150) NOT NULL, activo BOOLEAN NOT NULL DEFAULT 1);
+CREATE TABLE documentos_contpaqi (idDocumento BIGINT AUTO_INCREMENT PRIMARY KEY, elemento VARCHAR(20) NOT NULL, idElemento BIGINT NOT NULL, consecutivoElemento INT NOT NULL, idSucursal BIGINT NOT NULL, serie VARCHAR(10) NOT NULL, folio INT NOT NULL, codigoConcepto VARCHAR(20) NOT NULL, idDatosFiscales BIGINT NOT NULL, timbrado BOOLEAN NOT NULL, documentosGenerados BOOLEAN NOT NULL, uuid VARCHAR(40), estatus VARCHAR(20) NOT NULL DEFAULT 'Generado', regimenFiscal VARCHAR(5), usoCfdi VARCHAR(5), razonSocialGenerica VARCHAR(250), correoGenerico VARCHAR(250), formaPago VARCHAR(5), metodoPago VARCHAR(5), moneda INT NOT NULL, tipoCambio DOUBLE NOT NULL, parcialidades INT NOT NULL, rutaDocumentos VARCHAR(250), usuarioCreacion VARCHAR(50), usuarioModificacion VARCHAR(50), usuarioTimbrado VARCHAR(50), fechaCreacion DATETIME NOT NULL);
 
 

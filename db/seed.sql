@@ -56,6 +56,19 @@ INSERT INTO productos_ticket (idTicket, idProducto, codigoInterno, cantidad, des
 -- Envios, pagos y notificaciones
 
 
--- Facturacion
+-- Facturacion: settings of this machine (folders made by scripts/servicios.sh, stand-ins on ports derived from the database's)
+INSERT INTO configuracion_contpaqi VALUES ('VENTAS', @@hostname, 1, 'LOCAL', 'A', '4', 1, CONCAT('/tmp/ventas-facturacion-', @@port, '/empresa'), CONCAT('/tmp/ventas-facturacion-', @@port, '/comprobantes/'), CONCAT('http://127.0.0.1:', @@port + 2000));
+INSERT INTO configuracion_correo VALUES ('001', '127.0.0.1', @@port + 3000, 0, NULL, NULL, 'facturas@example.com');
+INSERT INTO datos_fiscales (idDatosFiscales, idCliente, rfc, nombreRazonSocial, calle, numeroExterior, colonia, codigoPostal, municipio, estado, pais, correo, correo2, regimenFiscal, usoCfdi) VALUES
+ (1, 1, 'PELJ800101AB1', 'JUAN PEREZ LOPEZ', 'HIDALGO', '12', 'CENTRO', '76000', 'QUERETARO', 'QUERETARO', 'MEXICO', 'juan.perez@example.com', NULL, '612', 'G03'),
+ (2, 2, 'CVA010203XY4', 'CONSTRUCTORA DEL VALLE', 'AV. INDUSTRIAS', '450', 'PARQUE INDUSTRIAL', '76100', 'QUERETARO', 'QUERETARO', 'MEXICO', 'compras@example.com', 'pagos@example.com', '601', 'G01'),
+ (3, 0, 'XAXX010101000', 'PUBLICO EN GENERAL', 'AV. JUAREZ', '100', 'CENTRO', '76000', 'QUERETARO', 'QUERETARO', 'MEXICO', NULL, NULL, '616', 'S01');
+INSERT INTO sat_forma_pago VALUES ('01', 'EFECTIVO', 1), ('03', 'TRANSFERENCIA ELECTRONICA DE FONDOS', 1), ('04', 'TARJETA DE CREDITO', 1), ('99', 'POR DEFINIR', 1), ('02', 'CHEQUE NOMINATIVO', 0);
+INSERT INTO sat_metodo_pago VALUES ('PUE', 'PAGO EN UNA SOLA EXHIBICION', 1), ('PPD', 'PAGO EN PARCIALIDADES O DIFERIDO', 1);
+INSERT INTO sat_regimen_fiscal VALUES ('601', 'GENERAL DE LEY PERSONAS MORALES', 1), ('612', 'PERSONAS FISICAS CON ACTIVIDADES EMPRESARIALES', 1), ('616', 'SIN OBLIGACIONES FISCALES', 1), ('626', 'REGIMEN SIMPLIFICADO DE CONFIANZA', 1);
+INSERT INTO sat_uso_cfdi VALUES ('G01', 'ADQUISICION DE MERCANCIAS', 1), ('G03', 'GASTOS EN GENERAL', 1), ('S01', 'SIN EFECTOS FISCALES', 1), ('P01', 'POR DEFINIR', 0);
+-- Ticket 2 stamped earlier with folio A1 (the SDK stand-in's counter starts past it), formats never generated
+INSERT INTO documentos_contpaqi (elemento, idElemento, consecutivoElemento, idSucursal, serie, folio, codigoConcepto, idDatosFiscales, timbrado, documentosGenerados, uuid, regimenFiscal, usoCfdi, razonSocialGenerica, correoGenerico, formaPago, metodoPago, moneda, tipoCambio, parcialidades, usuarioCreacion, usuarioModificacion, usuarioTimbrado, fechaCreacion) VALUES
+ ('TICKET', 2, 2, 1, 'A', 1, '4', 3, 1, 0, UUID(), '616', 'S01', 'MARIA GOMEZ', 'maria.gomez@example.com', '01', 'PUE', 1, 1, 1, 'admin', 'admin', 'admin', NOW());
 
 

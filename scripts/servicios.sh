@@ -18,7 +18,7 @@ instalar() {
 
 compilar() {
     dotnet build "$RAIZ/Ventas.slnx" -nologo -v q || return 1
-    [ "$DB_PORT" = 3316 ] || sed -i "s/Port=3316;/Port=$DB_PORT;/" "$RAIZ"/src/bin/Debug/*.config "$RAIZ"/tests/bin/Debug/*.config
+    [ "$DB_PORT" = 3316 ] || sed -i "s/Port=3316;/Port=$DB_PORT;/" "$RAIZ"/src/bin/Debug/*.config "$RAIZ"/tests/bin/Debug/*.config "$RAIZ"/stubs/ServicioFacturacion/bin/Debug/*.config
 }
 
 sql() { mariadb -h127.0.0.1 -P"$DB_PORT" -uroot "$@"; }
@@ -45,6 +45,21 @@ iniciar_cups() {
     done
 }
 
+# Invoicing: fresh company and voucher folders (the seed's settings row names them), the SDK's
+# folio counter past the seed's stamped ticket (A1), and the SMTP and web-service stand-ins on
+# ports derived from DB_PORT (+3000 and +2000, as the seed's rows say), each started only once.
+FACTURACION=/tmp/ventas-facturacion-$DB_PORT
+iniciar_facturacion() {
+    rm -rf "$FACTURACION" && mkdir -p "$FACTURACION/empresa/XML_SDK" "$FACTURACION/comprobantes" && echo 1 > "$FACTURACION/empresa/folios_A.txt"
+    local smtp=$((DB_PORT + 3000)) ws=$((DB_PORT + 2000))
+    (echo > /dev/tcp/127.0.0.1/$smtp) 2>/dev/null ||
+        (nohup python3 -u -W ignore -m smtpd -n -c DebuggingServer 127.0.0.1:$smtp >>/tmp/ventas-smtp-$DB_PORT.log 2>&1 &)
+    (echo > /dev/tcp/127.0.0.1/$ws) 2>/dev/null ||
+        (cd "$RAIZ/stubs/ServicioFacturacion/bin/Debug" && nohup mono ServicioFacturacion.exe $ws >>/tmp/ventas-ws-$DB_PORT.log 2>&1 &)
+    for i in $(seq 20); do (echo > /dev/tcp/127.0.0.1/$ws) 2>/dev/null && (echo > /dev/tcp/127.0.0.1/$smtp) 2>/dev/null && return 0; sleep 0.5; done
+    return 1
+}
+
 iniciar_servicios() {
-    instalar && compilar && iniciar_mariadb && iniciar_cups
+    instalar && compilar && iniciar_mariadb && iniciar_cups && iniciar_facturacion
 }

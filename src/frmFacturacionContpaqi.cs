@@ -752,9 +752,9 @@ namespace Presentation.Formularios {
         /// </summary>
         private void PostItem() {
             var client = new RestClient(this.configuracion.url);
-            // Reads remision.cliente, so this route relies on a delivery note being loaded.
+            // A ticket has no customer: its tax data's customer is sent instead.
             RestRequest request = new RestRequest(string.Format("/factura/enviar/{0}/{1}{2}/{3}/{4}",
-                this.configuracion.sistema,txtSerie.Text,txtFolio.Text,remision.cliente.idCliente,UsuarioLoginCache.sucursalActual.idSucursal));
+                this.configuracion.sistema,txtSerie.Text,txtFolio.Text,this.tipoElemento == TipoElemento.REMISION ? remision.cliente.idCliente : this.documento.datosFiscales.idCliente,UsuarioLoginCache.sucursalActual.idSucursal));
             
             RestResponse response = client.Execute(request);
             if (response.Content != null) {

@@ -22,6 +22,23 @@ namespace Presentation.Formularios
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
             // 
+            // Facturar ticket: day, folio and button
+            // 
+            this.dtpFechaTicket = new System.Windows.Forms.DateTimePicker();
+            this.dtpFechaTicket.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpFechaTicket.Name = "dtpFechaTicket";
+            this.dtpFechaTicket.Width = 100;
+            this.txtFolioTicket = new System.Windows.Forms.TextBox();
+            this.txtFolioTicket.Name = "txtFolioTicket";
+            this.txtFolioTicket.Width = 70;
+            this.txtFolioTicket.KeyPress += new System.Windows.Forms.KeyPressEventHandler(Common.Utils.Utils.soloNumeros);
+            this.btnFacturarTicket = new System.Windows.Forms.Button();
+            this.btnFacturarTicket.AutoSize = true;
+            this.btnFacturarTicket.Name = "btnFacturarTicket";
+            this.btnFacturarTicket.Text = "Facturar ticket";
+            this.btnFacturarTicket.Click += new System.EventHandler(this.btnFacturarTicket_Click);
+            this.panelAccesos.Controls.AddRange(new System.Windows.Forms.Control[] { this.dtpFechaTicket, this.txtFolioTicket, this.btnFacturarTicket });
+            // 
             // panelAccesos
             // 
             this.panelAccesos.Dock = System.Windows.Forms.DockStyle.Top;
@@ -64,5 +81,8 @@ namespace Presentation.Formularios
         private System.Windows.Forms.TabControl tabRemisiones;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel lblSesion;
+        private System.Windows.Forms.DateTimePicker dtpFechaTicket;
+        private System.Windows.Forms.TextBox txtFolioTicket;
+        private System.Windows.Forms.Button btnFacturarTicket;
     }
 }

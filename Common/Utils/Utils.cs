@@ -1,6 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Mail;
 using System.Runtime.InteropServices;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Common.Entities;
 
 namespace Common.Utils
 {
@@ -30,6 +40,62 @@ namespace Common.Utils
                 e.Handled = textBox != null && textBox.Text.Contains(".");
             else
                 soloNumeros(sender, e);
+        }
+
+        public static bool IsMailValid(string correo)
+        {
+            return Regex.IsMatch(correo.Trim(), @"^[^@\s;]+@[^@\s;]+\.[^@\s;]+$");
+        }
+
+        /// <summary>
+        /// Gives everyone full access to the file. Where the platform has no ACLs (Mono on
+        /// Linux) the file's permission bits are opened instead.
+        /// </summary>
+        public static void GrantAccess(string ruta)
+        {
+            try
+            {
+                FileSecurity seguridad = File.GetAccessControl(ruta);
+                seguridad.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, AccessControlType.Allow));
+                File.SetAccessControl(ruta, seguridad);
+            }
+            catch (PlatformNotSupportedException)
+            {
+                Process.Start("chmod", "a+rw \"" + ruta + "\"").WaitForExit();
+            }
+        }
+
+        /// <summary>
+        /// Sends a mail through the server of configuracion to the ';'-separated destinatarios.
+        /// soloExistentes leaves out the attachments that are not on disk; mostrarMensaje tells
+        /// the user how it went. Answers whether the mail left.
+        /// </summary>
+        public static bool enviarCorreo(string asunto, string cuerpo, string destinatarios, List<string> adjuntos, ConfiguracionCorreo configuracion,
+                                        bool esHtml, bool mostrarMensaje, bool soloExistentes)
+        {
+            try
+            {
+                using (MailMessage mensaje = new MailMessage { From = new MailAddress(configuracion.remitente), Subject = asunto, Body = cuerpo, IsBodyHtml = esHtml })
+                using (SmtpClient cliente = new SmtpClient(configuracion.servidor, configuracion.puerto) { EnableSsl = configuracion.ssl })
+                {
+                    foreach (string destinatario in destinatarios.Split(';').Where(d => d.Trim().Length > 0))
+                        mensaje.To.Add(destinatario.Trim());
+                    foreach (string adjunto in adjuntos.Where(a => !soloExistentes || File.Exists(a)))
+                        mensaje.Attachments.Add(new Attachment(adjunto));
+                    if (!string.IsNullOrEmpty(configuracion.usuario))
+                        cliente.Credentials = new NetworkCredential(configuracion.usuario, configuracion.contrasena);
+                    cliente.Send(mensaje);
+                }
+                if (mostrarMensaje)
+                    Mensajes.alert("Correo enviado correctamente a " + destinatarios, asunto);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                if (mostrarMensaje)
+                    Mensajes.alert("No se pudo enviar el correo.\n" + ex.Message, asunto);
+                return false;
+            }
         }
     }
 }

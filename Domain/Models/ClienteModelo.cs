@@ -29,5 +29,50 @@ namespace Domain.Models
                 }
             };
         }
+
+        /// <summary>
+        /// The tax data of a customer (its first record), or by its own id when porIdDatosFiscales,
+        /// or by RFC when porRfc; null when there is none.
+        /// </summary>
+        public DatosFiscales obtenerDatosFiscales(long idCliente, long idDatosFiscales, bool porIdDatosFiscales, string rfc, bool porRfc)
+        {
+            string filtro = porRfc ? "rfc = @rfc" : porIdDatosFiscales ? "idDatosFiscales = @idDatosFiscales" : "idCliente = @idCliente";
+            return consultar("SELECT * FROM datos_fiscales WHERE " + filtro + " ORDER BY idDatosFiscales LIMIT 1",
+                             ("@rfc", rfc), ("@idDatosFiscales", idDatosFiscales), ("@idCliente", idCliente))
+                .AsEnumerable().Select(datosFiscales).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The tax-data records whose RFC or name contains texto.
+        /// </summary>
+        public System.Collections.Generic.List<DatosFiscales> buscarDatosFiscales(string texto)
+        {
+            return consultar("SELECT * FROM datos_fiscales WHERE rfc LIKE @texto OR nombreRazonSocial LIKE @texto ORDER BY nombreRazonSocial",
+                             ("@texto", "%" + texto.Trim() + "%"))
+                .AsEnumerable().Select(datosFiscales).ToList();
+        }
+
+        private static DatosFiscales datosFiscales(DataRow r)
+        {
+            return new DatosFiscales
+            {
+                idDatosFiscales = Convert.ToInt64(r["idDatosFiscales"]),
+                idCliente = Convert.ToInt64(r["idCliente"]),
+                rfc = r["rfc"].ToString(),
+                nombreRazonSocial = r["nombreRazonSocial"].ToString(),
+                calle = r["calle"].ToString(),
+                numeroExterior = r["numeroExterior"].ToString(),
+                colonia = r["colonia"].ToString(),
+                codigoPostal = r["codigoPostal"].ToString(),
+                municipio = new Municipio { descripcion = r["municipio"].ToString() },
+                estado = new Estado { descripcion = r["estado"].ToString() },
+                pais = new Pais { descripcion = r["pais"].ToString() },
+                correo = r["correo"].ToString(),
+                correo2 = r["correo2"].ToString(),
+                correo3 = r["correo3"].ToString(),
+                regimenFiscal = r["regimenFiscal"].ToString(),
+                usoCfdi = r["usoCfdi"].ToString()
+            };
+        }
     }
 }
