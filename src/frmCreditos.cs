@@ -225,6 +225,7 @@ namespace Presentation.Formularios
                     txtMontoDisponible.Text = ((credito.creditoActual < 0)
                                   ? (credito.creditoMaximo - Math.Abs(credito.creditoActual))
                                   : (credito.creditoMaximo + credito.creditoActual)).ToString("N2");
+                    dgvMovimientos.AutoGenerateColumns = false;
                     dgvMovimientos.DataSource = credito.movimientos;
                     txtMontoFavor.Text = "0.00";
                     txtComentarios.Text = "";
