@@ -42,8 +42,17 @@ namespace Presentation.Formularios
 
         private void abrir()
         {
-            if (lstArchivos.SelectedItem != null)
+            if (lstArchivos.SelectedItem == null)
+                return;
+            try
+            {
                 Process.Start(lstArchivos.SelectedItem.ToString());
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono on Linux does not hand a document to its viewer: the desktop's opener does.
+                Process.Start("xdg-open", "\"" + lstArchivos.SelectedItem + "\"");
+            }
         }
 
         private void btnAbrir_Click(object sender, EventArgs e)
