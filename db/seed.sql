@@ -11,9 +11,11 @@ INSERT INTO tipos_equipo VALUES (1, 'VENTA'), (2, 'PAGOS');
 INSERT INTO equipos VALUES (@@hostname, 1);
 INSERT INTO parametros VALUES ('FOLIO_ROJO_REMISIONES', 1);
 
--- Clientes: 1 persona fisica con credito, 2 persona moral sin credito
-INSERT INTO clientes VALUES (1, 'F', 'JUAN', 'PEREZ', 'LOPEZ', 1, 'juan.perez@example.com'), (2, 'M', 'CONSTRUCTORA DEL VALLE SA DE CV', NULL, NULL, 0, 'compras@example.com');
-INSERT INTO domicilios VALUES (1, 1, 'HIDALGO', '12', 'CENTRO', '76000', 'MORELOS Y ALLENDE', 'PORTON VERDE'), (2, 2, 'AV. INDUSTRIAS', '450', 'PARQUE INDUSTRIAL', '76100', 'CALLE 3 Y CALLE 4', 'NAVE 7');
+-- Clientes: 1 persona fisica con credito, 2 persona moral sin credito, 3 persona fisica con credito y aun sin cuenta
+INSERT INTO clientes VALUES (1, 'F', 'JUAN', 'PEREZ', 'LOPEZ', 1, 'juan.perez@example.com'), (2, 'M', 'CONSTRUCTORA DEL VALLE SA DE CV', NULL, NULL, 0, 'compras@example.com'),
+ (3, 'F', 'ANA', 'RAMIREZ', 'SOTO', 1, 'ana.ramirez@example.com');
+INSERT INTO domicilios VALUES (1, 1, 'HIDALGO', '12', 'CENTRO', '76000', 'MORELOS Y ALLENDE', 'PORTON VERDE'), (2, 2, 'AV. INDUSTRIAS', '450', 'PARQUE INDUSTRIAL', '76100', 'CALLE 3 Y CALLE 4', 'NAVE 7'),
+ (3, 3, 'MORELOS', '8', 'SAN JOSE', '76020', 'ZARAGOZA Y GUERRERO', 'CASA AZUL');
 
 -- Catalogos de ventas
 INSERT INTO tipos_remision VALUES (1, 'PEDIDO'), (2, 'CREDITO'), (3, 'NOTA SIN ENVIO'), (4, 'TRASPASO'), (5, 'ORDEN DE COMPRA'), (6, 'ORDEN DE TRASPASO');
@@ -23,7 +25,7 @@ INSERT INTO formas_pago VALUES (1, 'EFECTIVO', 0), (2, 'TARJETA DE DEBITO', 1), 
 -- Remisiones: 1001 sin imprimir, 1002 impresa, 1003 cancelada, 1004 pagada, 1005 en cinta con envio; cotizacion 501
 INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, entrecalles, referencias, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES
  (1, 1001, 0, 2, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 1450, 'PENDIENTE', '2026-12-01 10:00:00', 'admin', 0, 0, 0),
- (2, 1002, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 864, 'PENDIENTE', '2026-12-02 11:00:00', 'admin', 1, 1, 0),
+ (2, 1002, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 864.2, 'PENDIENTE', '2026-12-02 11:00:00', 'admin', 1, 1, 0),
  (3, 1003, 0, 2, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 290, 'CANCELADO', '2026-12-03 12:00:00', 'admin', 1, 1, 0),
  (4, 1004, 0, 1, 1, 'HIDALGO 12, CENTRO', 'MORELOS Y ALLENDE', 'PORTON VERDE', 1, 580, 'PAGADO', '2026-12-04 09:30:00', 'admin', 1, 1, 1),
  (5, 1005, 0, 1, 2, 'AV. INDUSTRIAS 450', 'CALLE 3 Y CALLE 4', 'NAVE 7', 1, 464, 'PENDIENTE', '2026-12-05 16:00:00', 'admin', 1, 1, 0),
@@ -74,6 +76,12 @@ INSERT INTO pagos (elemento, idElemento, idFormaPago, monto, fecha, fechaElement
 INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES (61, 1061, 0, 1, 1, 'HIDALGO 12, CENTRO', 1, 464, 'PENDIENTE', '2026-12-07 10:00:00', 'admin', 1, 1, 0);
 INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta) VALUES (61, 4, 'ARE001', 1, 'ARENA M3', 400, 64, 464, 1);
 INSERT INTO flujo_remision VALUES (61, 0, 'IMPRESO', NULL);
+-- 1006 impresa, sin pagar, con su envio de SALIDA en el viaje 1 (los de la pantalla van en el viaje 0)
+INSERT INTO remisiones (idRemision, consecutivo, numeroCotizacion, idTipo, idCliente, direccion, idSucursal, total, estatus, fechaCreacion, usuarioCreacion, numeroImpresion, impreso, pagado) VALUES (7, 1006, 0, 1, 2, 'AV. INDUSTRIAS 450', 1, 580, 'PENDIENTE', '2026-12-08 10:00:00', 'admin', 1, 1, 0);
+INSERT INTO productos_remision (idRemision, idProducto, codigoInterno, cantidad, descripcion, precio, iva, total, cantidadVenta) VALUES (7, 1, 'CEM001', 2, 'CEMENTO GRIS 50 KG', 250, 40, 580, 2);
+INSERT INTO flujo_remision VALUES (7, 0, 'IMPRESO', NULL), (7, 1, 'EN_RUTA', NULL);
+INSERT INTO folios_rojos (idElemento, elemento, numeroFolios, consecutivoElemento, abreviaturaSucursal, usuarioCreacion, fechaCreacion) VALUES (7, 'REMISION', 1, 1006, 'MTZ', 'admin', '2026-12-08 10:05:00');
+INSERT INTO envios (idRemision, tipo, idSucursalOrigen, idSucursalDestino, numeroViaje, estatus, leyendaModoEnvio, comentarios, consecutivo, usuarioCreacion, fechaCreacion) VALUES (7, 'SALIDA', 1, 2, 1, 'EN_RUTA', 'ENTREGA EN SUCURSAL NORTE', '', 1006, 'admin', '2026-12-08 10:30:00');
 
 
 -- Facturacion: settings of this machine (folders made by scripts/servicios.sh, stand-ins on ports derived from the database's)

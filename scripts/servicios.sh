@@ -5,6 +5,8 @@ RAIZ=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 DB_PORT=${DB_PORT:-3316}
 DATOS=/tmp/ventas-mariadb-$DB_PORT
 export MONO_IOMAP=all
+# The screens are written for Mexico: amounts and dates in es-MX.
+export LANG=es_MX.UTF-8
 
 instalar() {
     local faltan="" p

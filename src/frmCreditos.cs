@@ -132,8 +132,8 @@ namespace Presentation.Formularios
             movimientoCredito.idFormaPago = -1;
             movimientoCredito.referencia = "";
             movimientoCredito.usuarioCreacion = UsuarioLoginCache.username;
-            //remision
-            if (remision != null && remision.idRemision > 0)
+            //remision: only for a document origin, where saving needs the note found and accepted
+            if (remision != null && remision.idRemision > 0 && (OrigenMovimientoFinanciero)cboOrigen.SelectedValue != OrigenMovimientoFinanciero.NINGUNO)
             {
                 movimientoCredito.idRemision = remision.idRemision;
             }
@@ -608,7 +608,7 @@ namespace Presentation.Formularios
                 //buscar el credito
                 credito = creditoModelo.buscarSaldoCliente(cliente.idCliente);
                 // limpiar(true) runs after the lookup and keeps the customer fields, so the values
-                // set below are not wiped.
+                // set below are not wiped; a customer without a credit account shows zeros.
                 limpiar(true);
                 if (credito != null)
                 {
@@ -622,6 +622,12 @@ namespace Presentation.Formularios
                                   ? (credito.creditoMaximo - Math.Abs(credito.creditoActual))
                                   : (credito.creditoMaximo + credito.creditoActual)).ToString("N2");
 
+                }
+                else
+                {
+                    txtSaldoActual.Text = txtCreditoMaximo.Text = txtMontoDisponible.Text = "0.00";
+                    txtSaldoActual.Tag = "0";
+                    dgvMovimientos.DataSource = null;
                 }
                 txtCliente.Tag = cliente.idCliente.ToString();
                 // Resetting the origin to NINGUNO also fires the origin handlers, which re-enable

@@ -25,10 +25,15 @@ namespace Presentation.Formularios
 
         /// <summary>
         /// Pays the note in one payment method. Answers the same note, PAGADO once paid, or
-        /// unchanged when the form is closed without paying.
+        /// unchanged when the form is closed without paying. A note already paid only shows its payments.
         /// </summary>
         public Remision pagar(Remision remision, Envio envio, IWin32Window owner)
         {
+            if (remision.pagado)
+            {
+                verPagos(remision, new PagoModelo().pagosElemento(remision.idRemision), owner);
+                return remision;
+            }
             this.remision = remision;
             this.envio = envio;
             lblRemision.Text = "Remisión: " + remision.consecutivo.ToString("000000");

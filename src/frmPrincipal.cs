@@ -67,11 +67,12 @@ namespace Presentation.Formularios
         private void btnFacturarTicket_Click(object sender, EventArgs e)
         {
             Common.Entities.Ticket ticket = null;
-            if (txtFolioTicket.Text.Trim().Length > 0)
+            // A folio that is not a whole number is answered as one that is not found.
+            if (int.TryParse(txtFolioTicket.Text.Trim(), out int folio))
                 ticket = new Domain.Models.TicketModelo().buscarTicket(new Common.Entities.Ticket
                 {
                     identificador = int.Parse(dtpFechaTicket.Value.ToString("yyMMdd")),
-                    consecutivo = int.Parse(txtFolioTicket.Text),
+                    consecutivo = folio,
                     idSucursal = UsuarioLoginCache.sucursalActual.idSucursal
                 });
             if (ticket == null)

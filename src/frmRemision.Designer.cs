@@ -186,7 +186,7 @@ namespace Presentation.Formularios
             this.lblCintaVacia.Location = new System.Drawing.Point(570, 50);
             this.lblCintaVacia.Name = "lblCintaVacia";
             this.lblCintaVacia.Size = new System.Drawing.Size(350, 20);
-            this.lblCintaVacia.Text = "";
+            this.lblCintaVacia.Text = "Pedido en cinta, pendiente de envío";
             this.lblCintaVacia.Visible = false;
             // 
             // lblMensaje

@@ -151,8 +151,9 @@ namespace Presentation.Formularios
             if (remision.tipoRemision != null)
                 cboTipoRemision.SelectedValue = remision.tipoRemision.idTipo;
             dgvProductos.Rows.Clear();
+            // Each row keeps its product in its Tag, as a typed line does.
             foreach (ProductoRemision producto in remision.productosRemision)
-                dgvProductos.Rows.Add(producto.codigoInterno, producto.descripcion, producto.cantidad, producto.precio.ToString("N"), producto.iva.ToString("N"), producto.total.ToString("N"));
+                dgvProductos.Rows[dgvProductos.Rows.Add(producto.codigoInterno, producto.descripcion, producto.cantidad, producto.precio.ToString("N"), producto.iva.ToString("N"), producto.total.ToString("N"))].Tag = producto;
             dgvProductos.ReadOnly = !esCotizacion;
             calcularTotal();
             modificandoCotizacion = false;
@@ -317,6 +318,11 @@ namespace Presentation.Formularios
                 return;
 
             int consecutivo = remisionModelo.convertir(remision.idRemision, tipoRemision.idTipo);
+            if (consecutivo == 0)
+            {
+                Mensajes.alert("La cotización [" + remision.numeroCotizacion + "] ya fue convertida.", this.Text);
+                return;
+            }
             nueva("", consecutivo.ToString(), false, true, false);
             buscarRemision(AccionesRemision.BUSCAR_REMISION);
         }

@@ -73,31 +73,67 @@ namespace tests
             Pantalla.invocar(f, "txtFolio_KeyDown", null, new KeyEventArgs(Keys.Return));
         }
 
+        /// <summary>
+        /// F7 in the account, the customer named nombre chosen in frmClientes; despues gets the names
+        /// listed there once it is back.
+        /// </summary>
+        private static void elegirCliente(frmCreditos formulario, string nombre, Action<List<string>> despues)
+        {
+            Pantalla.cuandoAparezca(v => v is frmClientes, v =>
+            {
+                DataGridView clientes = Pantalla.control<DataGridView>(v, "dgvClientes");
+                List<string> nombres = clientes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
+                clientes.CurrentCell = clientes.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == nombre).Cells[1];
+                Pantalla.invocar(v, "btnRegresar_Click", null, EventArgs.Empty);
+                despues(nombres);
+            });
+            Pantalla.invocar(formulario, "frmSaldoFavor_KeyDown", formulario, new KeyEventArgs(Keys.F7));
+        }
+
+        private static string[] cuenta(frmCreditos f) => new[] { "txtCliente", "txtCreditoMaximo", "txtSaldoActual", "txtMontoDisponible" }.Select(t => c<TextBox>(f, t).Text)
+            .Append(c<DataGridView>(f, "dgvMovimientos").Rows.Count.ToString()).ToArray();
+
         [Fact]
-        public void f7_elige_un_cliente_con_credito_y_muestra_su_cuenta()
+        public void f7_elige_un_cliente_con_credito_y_uno_sin_cuenta_la_abre_desde_cero()
         {
             frmCreditos formulario = new frmCreditos();
             List<string> clientes = null;
-            string[] cuenta = null;
-            int filas = 0;
-            Pantalla.cuandoAparezca(f => f == formulario, f =>
+            string[] deJuan = null, deAna = null;
+            Pantalla.cuandoAparezca(f => f == formulario, f => elegirCliente(formulario, "JUAN PEREZ LOPEZ", nombres =>
             {
-                Pantalla.cuandoAparezca(v => v is frmClientes, v =>
+                clientes = nombres;
+                deJuan = cuenta(formulario);
+                elegirCliente(formulario, "ANA RAMIREZ SOTO", otros =>
                 {
-                    clientes = Pantalla.control<DataGridView>(v, "dgvClientes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).ToList();
-                    Pantalla.invocar(v, "btnRegresar_Click", null, EventArgs.Empty);
-                    cuenta = new[] { "txtCliente", "txtCreditoMaximo", "txtSaldoActual", "txtMontoDisponible" }.Select(t => c<TextBox>(formulario, t).Text).ToArray();
-                    filas = c<DataGridView>(formulario, "dgvMovimientos").Rows.Count;
+                    deAna = cuenta(formulario);
+                    movimiento(formulario, TipoMovimientoFinanciero.ABONO, OrigenMovimientoFinanciero.NINGUNO, "100", "ANTICIPO ANA", DialogResult.Yes, DialogResult.OK);
                     formulario.Close();
                 });
-                Pantalla.invocar(f, "frmSaldoFavor_KeyDown", f, new KeyEventArgs(Keys.F7));
-            });
+            }));
             formulario.ShowDialog();
 
             double saldo = Convert.ToDouble(sql("SELECT creditoActual FROM creditos WHERE idCliente = 1"));
-            Assert.Equal(new[] { "JUAN PEREZ LOPEZ" }, clientes);
-            Assert.Equal(new[] { "JUAN PEREZ LOPEZ", "5,000.00", saldo.ToString("N"), (5000 + saldo).ToString("N2") }, cuenta);
-            Assert.Equal(Convert.ToInt32(sql("SELECT COUNT(*) FROM movimientos_credito WHERE idCredito = 1")), filas);
+            Assert.Equal(new[] { "ANA RAMIREZ SOTO", "JUAN PEREZ LOPEZ" }, clientes);
+            Assert.Equal(new[] { "JUAN PEREZ LOPEZ", "5,000.00", saldo.ToString("N"), (5000 + saldo).ToString("N2"), sql("SELECT COUNT(*) FROM movimientos_credito WHERE idCredito = 1").ToString() }, deJuan);
+            Assert.Equal(new[] { "ANA RAMIREZ SOTO", "0.00", "0.00", "0.00", "0" }, deAna);
+            Assert.Equal("Movimiento guardado correctamente", mensajes.Last());
+            Assert.Equal(100.0, Convert.ToDouble(sql("SELECT creditoActual FROM creditos WHERE idCliente = 3")));
+        }
+
+        [Fact]
+        public void un_movimiento_sin_origen_no_guarda_la_nota_buscada_antes()
+        {
+            string marca = DateTime.Now.Ticks.ToString();
+            abrir(1, f =>
+            {
+                buscarFolio(f, "1001");
+                responder(null, DialogResult.OK);
+                buscarFolio(f, "1002");
+                movimiento(f, TipoMovimientoFinanciero.CARGO, OrigenMovimientoFinanciero.NINGUNO, "10", "SIN NOTA " + marca, DialogResult.Yes, DialogResult.OK);
+            });
+
+            Assert.Equal("Movimiento guardado correctamente", mensajes.Last());
+            Assert.Equal("0", sql("SELECT idRemision FROM movimientos_credito WHERE comentarios = 'SIN NOTA " + marca + "'").ToString());
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace tests
             return new RemisionModelo().buscar(new RemisionDTO { consecutivo = consecutivo });
         }
 
-        private static string leer(string sql)
+        internal static string leer(string sql)
         {
             using (MySqlConnection conexion = new MySqlConnection(Settings.cadenaConexion(TipoConexion.SQLSERVER)))
             {

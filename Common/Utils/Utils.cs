@@ -110,7 +110,9 @@ namespace Common.Utils
                 {
                     foreach (string destinatario in destinatarios.Split(';').Where(d => d.Trim().Length > 0))
                         mensaje.To.Add(destinatario.Trim());
-                    foreach (string adjunto in adjuntos.Where(a => !soloExistentes || File.Exists(a)))
+                    // The full path keeps a Windows drive letter (C:\...) in the name that Mono's
+                    // File.Exists looks up, as the stream that wrote the file did.
+                    foreach (string adjunto in adjuntos.Where(a => !soloExistentes || File.Exists(Path.GetFullPath(a))))
                         mensaje.Attachments.Add(new Attachment(adjunto));
                     if (!string.IsNullOrEmpty(configuracion.usuario))
                         cliente.Credentials = new NetworkCredential(configuracion.usuario, configuracion.contrasena);

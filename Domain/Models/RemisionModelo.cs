@@ -138,7 +138,8 @@ namespace Domain.Models
 
         /// <summary>
         /// Turns a quotation into a note of the given type: the branch's next consecutivo, status
-        /// PENDIENTE and its flow PENDIENTE. Answers the consecutivo.
+        /// PENDIENTE and its flow PENDIENTE. Answers the consecutivo, or 0 (and changes nothing)
+        /// when the note is no longer a quotation.
         /// </summary>
         public int convertir(long idRemision, int idTipo)
         {
@@ -147,8 +148,9 @@ namespace Domain.Models
             {
                 int consecutivo = Convert.ToInt32(comando(conexion, transaccion, @"SELECT COALESCE(MAX(consecutivo), 0) + 1 FROM remisiones
                     WHERE idSucursal = (SELECT idSucursal FROM remisiones WHERE idRemision = @idRemision)", ("@idRemision", idRemision)).ExecuteScalar());
-                comando(conexion, transaccion, "UPDATE remisiones SET consecutivo = @consecutivo, idTipo = @idTipo, estatus = 'PENDIENTE' WHERE idRemision = @idRemision",
-                        ("@consecutivo", consecutivo), ("@idTipo", idTipo), ("@idRemision", idRemision)).ExecuteNonQuery();
+                if (comando(conexion, transaccion, "UPDATE remisiones SET consecutivo = @consecutivo, idTipo = @idTipo, estatus = 'PENDIENTE' WHERE idRemision = @idRemision AND estatus = 'COTIZACION'",
+                            ("@consecutivo", consecutivo), ("@idTipo", idTipo), ("@idRemision", idRemision)).ExecuteNonQuery() == 0)
+                    return 0;
                 comando(conexion, transaccion, "INSERT INTO flujo_remision (idRemision, numeroViaje, estatus) VALUES (@idRemision, 0, 'PENDIENTE')",
                         ("@idRemision", idRemision)).ExecuteNonQuery();
                 transaccion.Commit();
