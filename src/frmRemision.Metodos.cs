@@ -130,6 +130,11 @@ namespace Presentation.Formularios
                 productosRemision = productos
             };
             int numeroCotizacion = remisionModelo.guardarCotizacion(nuevaRemision);
+            if (numeroCotizacion == 0)
+            {
+                Mensajes.alert("La cotización [" + remision.numeroCotizacion + "] ya fue convertida.", this.Text);
+                return;
+            }
             Mensajes.alert("Cotización [" + numeroCotizacion + "] guardada correctamente.", this.Text);
             txtCotizacion.Text = numeroCotizacion.ToString();
             buscarRemision(AccionesRemision.BUSCAR_COTIZACION);

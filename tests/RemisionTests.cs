@@ -63,6 +63,16 @@ namespace tests
             Assert.Equal("La cotización [" + remision(formulario).numeroCotizacion + "] ya fue convertida.", mensajes[1]);
             Remision guardada = new RemisionModelo().buscar(new Common.Objetos.RemisionDTO { numeroCotizacion = remision(formulario).numeroCotizacion });
             Assert.Equal((remision(encontrada).consecutivo, 2), (guardada.consecutivo, guardada.tipoRemision.idTipo));
+
+            // Nor are its lines rewritten by Cotizar from that tab.
+            DataGridView lineas = Pantalla.control<DataGridView>(otraPestana, "dgvProductos");
+            lineas.Rows[0].Cells["colCantidad"].Value = "7";
+            Pantalla.invocar(otraPestana, "dgvProductos_CellEndEdit", lineas, new DataGridViewCellEventArgs(lineas.Columns["colCantidad"].Index, 0));
+            Pantalla.responderMensaje(DialogResult.OK, mensajes);
+            Pantalla.invocar(otraPestana, "btnCotizar_Click", null, EventArgs.Empty);
+            Assert.Equal(mensajes[1], mensajes[2]);
+            guardada = new RemisionModelo().buscar(new Common.Objetos.RemisionDTO { numeroCotizacion = remision(formulario).numeroCotizacion });
+            Assert.Equal((EstatusVentas.PENDIENTE, 2 * 290 + 10 * 14.5, "CEM001 2"), (guardada.estatus, guardada.total, guardada.productosRemision[0].codigoInterno + " " + guardada.productosRemision[0].cantidad));
         }
 
         [Fact]

@@ -99,7 +99,8 @@ namespace Domain.Models
 
         /// <summary>
         /// Stores a new quotation of the branch (the next numeroCotizacion, consecutivo 0) or
-        /// replaces the header and lines of the given one; answers its numeroCotizacion.
+        /// replaces the header and lines of the given one; answers its numeroCotizacion, or 0
+        /// (and changes nothing) when the given one is no longer a quotation.
         /// </summary>
         public int guardarCotizacion(Remision remision)
         {
@@ -121,8 +122,9 @@ namespace Domain.Models
                 }
                 else
                 {
-                    comando(conexion, transaccion, @"UPDATE remisiones SET idTipo = @idTipo, idCliente = @idCliente, direccion = @direccion, entrecalles = @entrecalles,
-                        referencias = @referencias, total = @total WHERE idRemision = @idRemision", encabezado).ExecuteNonQuery();
+                    if (comando(conexion, transaccion, @"UPDATE remisiones SET idTipo = @idTipo, idCliente = @idCliente, direccion = @direccion, entrecalles = @entrecalles,
+                        referencias = @referencias, total = @total WHERE idRemision = @idRemision AND estatus = 'COTIZACION'", encabezado).ExecuteNonQuery() == 0)
+                        return 0;
                     comando(conexion, transaccion, "DELETE FROM productos_remision WHERE idRemision = @idRemision", ("@idRemision", remision.idRemision)).ExecuteNonQuery();
                 }
                 foreach (ProductoRemision p in remision.productosRemision)
