@@ -843,8 +843,8 @@ namespace Presentation.Formularios
         /// </summary>
         private void frmCreditos_Shown(object sender, EventArgs e)
         {
-            // The layout is forced only when the grid has no rows.
-            if (dgvMovimientos.Rows.Count == 0)
+            // The layout is forced only when the grid has rows.
+            if (dgvMovimientos.Rows.Count > 0)
             {
                 dgvMovimientos.PerformLayout();
             }

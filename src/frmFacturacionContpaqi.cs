@@ -172,7 +172,7 @@ namespace Presentation.Formularios {
                 this.cargarDatosReceptor(this.datosFiscales);
             }
             else {
-                if (this.documento != null) {
+                if (this.documento != null && this.documento.datosFiscales != null) {
                     this.cargarDatosFiscales(0, this.documento.datosFiscales.idDatosFiscales, true);
                 }
             }
@@ -233,9 +233,9 @@ namespace Presentation.Formularios {
             this.btnFacturar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_GENERAR");
             this.btnComprobantes.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_VER_DOC");
             this.btnEnviar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_ENVI_DOC");
-            // Runs after the permission checks, so a successful load here re-enables btnFacturar
-            // through cargarDatosFiscales.
-            if (this.documento != null) {
+            // Runs after the permission checks; a successful load here enables btnFacturar through
+            // cargarDatosFiscales only for a user holding VEN_CFDI_GENERAR.
+            if (this.documento != null && this.documento.datosFiscales != null) {
                 this.cargarDatosFiscales(0, this.documento.datosFiscales.idDatosFiscales, true);
             }
             if (this.documento == null || (this.documento != null && !this.documento.timbrado)) {
@@ -276,9 +276,8 @@ namespace Presentation.Formularios {
                 return;
             }
             this.cargarDatosReceptor(this.datosFiscales);
-            // Enables invoicing whenever a receiver loads, without checking the VEN_CFDI_GENERAR
-            // permission.
-            this.btnFacturar.Enabled = true;
+            // Enables invoicing whenever a receiver loads, for a user holding VEN_CFDI_GENERAR.
+            this.btnFacturar.Enabled = UsuarioLoginCache.permisos.Contains("VEN_CFDI_GENERAR");
         }
 
         /// <summary>
@@ -723,6 +722,7 @@ namespace Presentation.Formularios {
             request.AddHeader("content-type", "application/json");
             request.AddParameter("application/json", body, ParameterType.RequestBody);
             RestResponse response = client.Execute(request);
+            client.Dispose();
             // A null body is reported separately from a non-200 status.
             if (response.Content != null) {
                 switch (response.StatusCode) {
@@ -752,11 +752,12 @@ namespace Presentation.Formularios {
         /// </summary>
         private void PostItem() {
             var client = new RestClient(this.configuracion.url);
-            // A ticket has no customer: its tax data's customer is sent instead.
+            // A ticket has no customer: its tax data's customer is sent instead (0 without tax data).
             RestRequest request = new RestRequest(string.Format("/factura/enviar/{0}/{1}{2}/{3}/{4}",
-                this.configuracion.sistema,txtSerie.Text,txtFolio.Text,this.tipoElemento == TipoElemento.REMISION ? remision.cliente.idCliente : this.documento.datosFiscales.idCliente,UsuarioLoginCache.sucursalActual.idSucursal));
+                this.configuracion.sistema,txtSerie.Text,txtFolio.Text,this.tipoElemento == TipoElemento.REMISION ? remision.cliente.idCliente : this.documento.datosFiscales?.idCliente ?? 0,UsuarioLoginCache.sucursalActual.idSucursal));
             
             RestResponse response = client.Execute(request);
+            client.Dispose();
             if (response.Content != null) {
                 switch (response.StatusCode) {
                     case HttpStatusCode.OK:
@@ -846,9 +847,9 @@ namespace Presentation.Formularios {
             }
             if (this.comprobantesRemision != null && this.comprobantesRemision.Count() > 0) {
                 var frmForm = new frmDocumentosRemisionContpaqi();
-                // Uses documento.datosFiscales.idCliente, which must be set by a stored or freshly
-                // returned document.
-                frmForm.inicializar(this.tipoElemento == TipoElemento.REMISION ? this.remision.consecutivo : this.ticket.consecutivo, this.comprobantesRemision, this.txtCorreo.Text.Trim(), this.configuracion,this.txtSerie.Text + this.txtFolio.Text,this.documento.datosFiscales.idCliente,this.tipoElemento,this,0);
+                // Uses documento.datosFiscales.idCliente of a stored or freshly returned document, or
+                // 0 when a stored document has no tax data.
+                frmForm.inicializar(this.tipoElemento == TipoElemento.REMISION ? this.remision.consecutivo : this.ticket.consecutivo, this.comprobantesRemision, this.txtCorreo.Text.Trim(), this.configuracion,this.txtSerie.Text + this.txtFolio.Text,this.documento.datosFiscales?.idCliente ?? 0,this.tipoElemento,this,0);
             }
             else {
                 Mensajes.alert("No se encontraron archivos para enviar.", this.Text);

@@ -100,9 +100,11 @@ namespace tests
         public void el_rfc_generico_elegido_con_f7_pide_nombre_y_correos_validos()
         {
             new UsuarioModelo().cargarSesion("admin");
+            UsuarioLoginCache.permisos.Remove("VEN_CFDI_GENERAR");
             Remision remision = new RemisionModelo().buscar(new RemisionDTO { consecutivo = 1004 });
             var textos = new List<string>();
             string rfc = null;
+            bool facturar = true;
             abrir(remision, f =>
             {
                 Pantalla.cuandoAparezca(c => c is frmCatalogoDatosFiscales, c =>
@@ -112,6 +114,7 @@ namespace tests
                 });
                 Pantalla.invocar(f, "FrmFacturacionContpaqi_KeyDown", f, new KeyEventArgs(Keys.F7));
                 rfc = Pantalla.control<TextBox>(f, "txtRfcReceptor").Text;
+                facturar = Pantalla.control<Button>(f, "btnFacturar").Enabled;
                 Pantalla.control<TextBox>(f, "txtNombreReceptor").Text = "";
                 Pantalla.control<TextBox>(f, "txtCorreo").Text = "malo@correo;bien@example.com";
                 responder(textos, DialogResult.OK);
@@ -119,6 +122,7 @@ namespace tests
             });
 
             Assert.Equal("XAXX010101000", rfc);
+            Assert.False(facturar);
             Assert.Contains("razón social para el RFC genérico", textos.Single());
             Assert.Contains("El correo malo@correo no es válido", textos.Single());
             Assert.DoesNotContain("bien@example.com", textos.Single());

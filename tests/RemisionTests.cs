@@ -122,6 +122,8 @@ namespace tests
         {
             new UsuarioModelo().cargarSesion("vendedor");
             frmRemision formulario = buscar("txtConsecutivo", "1001");
+            Pantalla.invocar(formulario, "imprimir", true, false, false, false);
+            Assert.Equal(0, remision(formulario).numeroImpresion);
             Pantalla.invocar(formulario, "btnImprimir_Click", null, EventArgs.Empty);
             Assert.Equal(FlujoPedido.IMPRESO, new RemisionModelo().obtenerFlujoRemision(1, 0).estatus);
             Assert.Equal(1, remision(formulario).numeroImpresion);
