@@ -435,7 +435,7 @@ namespace Presentation.Formularios
             this.txtConsecutivoElemento.TabIndex = 4;
             this.txtConsecutivoElemento.Tag = "0";
             this.txtConsecutivoElemento.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtConsecutivoElemento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFolio_KeyDown);
+            this.txtConsecutivoElemento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtConsecutivoElemento_KeyDown);
             this.txtConsecutivoElemento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtConsecutivoElemento_KeyPress);
             // 
             // cboSucursal
@@ -809,9 +809,9 @@ namespace Presentation.Formularios
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Créditos";
-            this.Load += new System.EventHandler(this.frmSaldoFavor_Load);
+            this.Load += new System.EventHandler(this.frmCreditos_Load);
             this.Shown += new System.EventHandler(this.frmCreditos_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSaldoFavor_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCreditos_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMovimientos)).EndInit();
             this.gbSolicitante.ResumeLayout(false);
             this.gbSolicitante.PerformLayout();

@@ -325,7 +325,7 @@ namespace Presentation.Formularios
             }
         }
 
-        private void frmSaldoFavor_Load(object sender, EventArgs e)
+        private void frmCreditos_Load(object sender, EventArgs e)
         {
             // When opened through inicializar, the combos are loaded there before ShowDialog, so
             // Load skips loading them again.
@@ -364,7 +364,7 @@ namespace Presentation.Formularios
         /// <summary>
         /// evento keydonw del folio
         /// </summary>
-        private void txtFolio_KeyDown(object sender, KeyEventArgs e)
+        private void txtConsecutivoElemento_KeyDown(object sender, KeyEventArgs e)
         {
             // Any key in the folio box clears the amounts and comments, so an amount typed for an
             // earlier folio cannot carry over to a new one. The search runs only on Enter.
@@ -554,7 +554,7 @@ namespace Presentation.Formularios
                 txtConsecutivoElemento.Enabled = false;
             }
         }
-        private void frmSaldoFavor_KeyDown(object sender, KeyEventArgs e)
+        private void frmCreditos_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.F7 && !vieneDeReporte)
             {

@@ -70,7 +70,7 @@ namespace tests
         {
             c<ComboBox>(f, "cboOrigen").SelectedItem = OrigenMovimientoFinanciero.REMISION;
             c<TextBox>(f, "txtConsecutivoElemento").Text = folio;
-            Pantalla.invocar(f, "txtFolio_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Pantalla.invocar(f, "txtConsecutivoElemento_KeyDown", null, new KeyEventArgs(Keys.Return));
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace tests
                 Pantalla.invocar(v, "btnRegresar_Click", null, EventArgs.Empty);
                 despues(nombres);
             });
-            Pantalla.invocar(formulario, "frmSaldoFavor_KeyDown", formulario, new KeyEventArgs(Keys.F7));
+            Pantalla.invocar(formulario, "frmCreditos_KeyDown", formulario, new KeyEventArgs(Keys.F7));
         }
 
         private static string[] cuenta(frmCreditos f) => new[] { "txtCliente", "txtCreditoMaximo", "txtSaldoActual", "txtMontoDisponible" }.Select(t => c<TextBox>(f, t).Text)
