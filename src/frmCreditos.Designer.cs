@@ -25,21 +25,21 @@ namespace Presentation.Formularios
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmCreditos));
             this.dgvMovimientos = new System.Windows.Forms.DataGridView();
             this.colSeleccionar = new System.Windows.Forms.DataGridViewCheckBoxColumn();
-            this.colIdMovimientoSaldoFavor = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colIdMovimientoCredito = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colIdSaldoFavor = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.conTipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colTipo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colOrigen = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFechaOrigen = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFolio = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colComentarios = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.conMontoInicial = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.conMonto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colMontoInicial = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colMonto = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colMontoFinal = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFechaCreacion = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colUsuarioCreacion = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colProcesado = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.colIdRemision = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.gbSolicitante = new System.Windows.Forms.GroupBox();
+            this.gbSaldo = new System.Windows.Forms.GroupBox();
             this.txtReferencia = new System.Windows.Forms.TextBox();
             this.lblReferencia = new System.Windows.Forms.Label();
             this.cboFormaPago = new System.Windows.Forms.ComboBox();
@@ -47,22 +47,22 @@ namespace Presentation.Formularios
             this.txtMontoSeleccionado = new System.Windows.Forms.TextBox();
             this.lblMontoSeleccionado = new System.Windows.Forms.Label();
             this.txtMontoFavor = new System.Windows.Forms.TextBox();
-            this.lblCredito = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.lblMonto = new System.Windows.Forms.Label();
+            this.lblFolio = new System.Windows.Forms.Label();
             this.txtConsecutivoElemento = new System.Windows.Forms.TextBox();
             this.cboSucursal = new System.Windows.Forms.ComboBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.lblSucursal = new System.Windows.Forms.Label();
             this.txtMontoOrigen = new System.Windows.Forms.TextBox();
             this.cboOrigen = new System.Windows.Forms.ComboBox();
-            this.lblAreaDestino = new System.Windows.Forms.Label();
+            this.lblOrigen = new System.Windows.Forms.Label();
             this.cboTipo = new System.Windows.Forms.ComboBox();
-            this.lblAreaOrigen = new System.Windows.Forms.Label();
+            this.lblTipo = new System.Windows.Forms.Label();
             this.lblComentarios = new System.Windows.Forms.Label();
             this.txtComentarios = new System.Windows.Forms.TextBox();
-            this.lblSolicita = new System.Windows.Forms.Label();
-            this.lblFechaRequisicion = new System.Windows.Forms.Label();
+            this.lblMontoOrigen = new System.Windows.Forms.Label();
+            this.lblFechaOrigen = new System.Windows.Forms.Label();
             this.txtFechaOrigen = new System.Windows.Forms.DateTimePicker();
-            this.gbOrigen = new System.Windows.Forms.GroupBox();
+            this.gbCliente = new System.Windows.Forms.GroupBox();
             this.txtCliente = new System.Windows.Forms.TextBox();
             this.lblCliente = new System.Windows.Forms.Label();
             this.txtSaldoActual = new System.Windows.Forms.TextBox();
@@ -78,8 +78,8 @@ namespace Presentation.Formularios
             this.txtCreditoMaximo = new System.Windows.Forms.TextBox();
             this.lblSaldoMaximo = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMovimientos)).BeginInit();
-            this.gbSolicitante.SuspendLayout();
-            this.gbOrigen.SuspendLayout();
+            this.gbSaldo.SuspendLayout();
+            this.gbCliente.SuspendLayout();
             this.layoutBotones.SuspendLayout();
             this.panelMontos.SuspendLayout();
             this.SuspendLayout();
@@ -109,15 +109,15 @@ namespace Presentation.Formularios
             this.dgvMovimientos.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dgvMovimientos.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colSeleccionar,
-            this.colIdMovimientoSaldoFavor,
+            this.colIdMovimientoCredito,
             this.colIdSaldoFavor,
-            this.conTipo,
+            this.colTipo,
             this.colOrigen,
             this.colFechaOrigen,
             this.colFolio,
             this.colComentarios,
-            this.conMontoInicial,
-            this.conMonto,
+            this.colMontoInicial,
+            this.colMonto,
             this.colMontoFinal,
             this.colFechaCreacion,
             this.colUsuarioCreacion,
@@ -154,13 +154,13 @@ namespace Presentation.Formularios
             this.colSeleccionar.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.colSeleccionar.Width = 50;
             // 
-            // colIdMovimientoSaldoFavor
+            // colIdMovimientoCredito
             // 
-            this.colIdMovimientoSaldoFavor.DataPropertyName = "idMovimientoCredito";
-            this.colIdMovimientoSaldoFavor.HeaderText = "idMovimientoCredito";
-            this.colIdMovimientoSaldoFavor.Name = "colIdMovimientoSaldoFavor";
-            this.colIdMovimientoSaldoFavor.ReadOnly = true;
-            this.colIdMovimientoSaldoFavor.Visible = false;
+            this.colIdMovimientoCredito.DataPropertyName = "idMovimientoCredito";
+            this.colIdMovimientoCredito.HeaderText = "idMovimientoCredito";
+            this.colIdMovimientoCredito.Name = "colIdMovimientoCredito";
+            this.colIdMovimientoCredito.ReadOnly = true;
+            this.colIdMovimientoCredito.Visible = false;
             // 
             // colIdSaldoFavor
             // 
@@ -170,13 +170,13 @@ namespace Presentation.Formularios
             this.colIdSaldoFavor.ReadOnly = true;
             this.colIdSaldoFavor.Visible = false;
             // 
-            // conTipo
+            // colTipo
             // 
-            this.conTipo.DataPropertyName = "tipo";
-            this.conTipo.HeaderText = "Tipo";
-            this.conTipo.Name = "conTipo";
-            this.conTipo.ReadOnly = true;
-            this.conTipo.Width = 80;
+            this.colTipo.DataPropertyName = "tipo";
+            this.colTipo.HeaderText = "Tipo";
+            this.colTipo.Name = "colTipo";
+            this.colTipo.ReadOnly = true;
+            this.colTipo.Width = 80;
             // 
             // colOrigen
             // 
@@ -216,28 +216,28 @@ namespace Presentation.Formularios
             this.colComentarios.Name = "colComentarios";
             this.colComentarios.ReadOnly = true;
             // 
-            // conMontoInicial
+            // colMontoInicial
             // 
-            this.conMontoInicial.DataPropertyName = "montoInicial";
+            this.colMontoInicial.DataPropertyName = "montoInicial";
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle5.Format = "C2";
             dataGridViewCellStyle5.NullValue = null;
-            this.conMontoInicial.DefaultCellStyle = dataGridViewCellStyle5;
-            this.conMontoInicial.HeaderText = "M. Inicial";
-            this.conMontoInicial.Name = "conMontoInicial";
-            this.conMontoInicial.ReadOnly = true;
-            this.conMontoInicial.Width = 85;
+            this.colMontoInicial.DefaultCellStyle = dataGridViewCellStyle5;
+            this.colMontoInicial.HeaderText = "M. Inicial";
+            this.colMontoInicial.Name = "colMontoInicial";
+            this.colMontoInicial.ReadOnly = true;
+            this.colMontoInicial.Width = 85;
             // 
-            // conMonto
+            // colMonto
             // 
-            this.conMonto.DataPropertyName = "monto";
+            this.colMonto.DataPropertyName = "monto";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle6.Format = "C2";
-            this.conMonto.DefaultCellStyle = dataGridViewCellStyle6;
-            this.conMonto.HeaderText = "Monto";
-            this.conMonto.Name = "conMonto";
-            this.conMonto.ReadOnly = true;
-            this.conMonto.Width = 85;
+            this.colMonto.DefaultCellStyle = dataGridViewCellStyle6;
+            this.colMonto.HeaderText = "Monto";
+            this.colMonto.Name = "colMonto";
+            this.colMonto.ReadOnly = true;
+            this.colMonto.Width = 85;
             // 
             // colMontoFinal
             // 
@@ -285,36 +285,36 @@ namespace Presentation.Formularios
             this.colIdRemision.ReadOnly = true;
             this.colIdRemision.Visible = false;
             // 
-            // gbSolicitante
+            // gbSaldo
             // 
-            this.gbSolicitante.Controls.Add(this.txtReferencia);
-            this.gbSolicitante.Controls.Add(this.lblReferencia);
-            this.gbSolicitante.Controls.Add(this.cboFormaPago);
-            this.gbSolicitante.Controls.Add(this.lblMetodoAbono);
-            this.gbSolicitante.Controls.Add(this.txtMontoSeleccionado);
-            this.gbSolicitante.Controls.Add(this.lblMontoSeleccionado);
-            this.gbSolicitante.Controls.Add(this.txtMontoFavor);
-            this.gbSolicitante.Controls.Add(this.lblCredito);
-            this.gbSolicitante.Controls.Add(this.label3);
-            this.gbSolicitante.Controls.Add(this.txtConsecutivoElemento);
-            this.gbSolicitante.Controls.Add(this.cboSucursal);
-            this.gbSolicitante.Controls.Add(this.label2);
-            this.gbSolicitante.Controls.Add(this.txtMontoOrigen);
-            this.gbSolicitante.Controls.Add(this.cboOrigen);
-            this.gbSolicitante.Controls.Add(this.lblAreaDestino);
-            this.gbSolicitante.Controls.Add(this.cboTipo);
-            this.gbSolicitante.Controls.Add(this.lblAreaOrigen);
-            this.gbSolicitante.Controls.Add(this.lblComentarios);
-            this.gbSolicitante.Controls.Add(this.txtComentarios);
-            this.gbSolicitante.Controls.Add(this.lblSolicita);
-            this.gbSolicitante.Controls.Add(this.lblFechaRequisicion);
-            this.gbSolicitante.Controls.Add(this.txtFechaOrigen);
-            this.gbSolicitante.Location = new System.Drawing.Point(12, 109);
-            this.gbSolicitante.Name = "gbSolicitante";
-            this.gbSolicitante.Size = new System.Drawing.Size(1177, 166);
-            this.gbSolicitante.TabIndex = 130;
-            this.gbSolicitante.TabStop = false;
-            this.gbSolicitante.Text = "Información Saldo";
+            this.gbSaldo.Controls.Add(this.txtReferencia);
+            this.gbSaldo.Controls.Add(this.lblReferencia);
+            this.gbSaldo.Controls.Add(this.cboFormaPago);
+            this.gbSaldo.Controls.Add(this.lblMetodoAbono);
+            this.gbSaldo.Controls.Add(this.txtMontoSeleccionado);
+            this.gbSaldo.Controls.Add(this.lblMontoSeleccionado);
+            this.gbSaldo.Controls.Add(this.txtMontoFavor);
+            this.gbSaldo.Controls.Add(this.lblMonto);
+            this.gbSaldo.Controls.Add(this.lblFolio);
+            this.gbSaldo.Controls.Add(this.txtConsecutivoElemento);
+            this.gbSaldo.Controls.Add(this.cboSucursal);
+            this.gbSaldo.Controls.Add(this.lblSucursal);
+            this.gbSaldo.Controls.Add(this.txtMontoOrigen);
+            this.gbSaldo.Controls.Add(this.cboOrigen);
+            this.gbSaldo.Controls.Add(this.lblOrigen);
+            this.gbSaldo.Controls.Add(this.cboTipo);
+            this.gbSaldo.Controls.Add(this.lblTipo);
+            this.gbSaldo.Controls.Add(this.lblComentarios);
+            this.gbSaldo.Controls.Add(this.txtComentarios);
+            this.gbSaldo.Controls.Add(this.lblMontoOrigen);
+            this.gbSaldo.Controls.Add(this.lblFechaOrigen);
+            this.gbSaldo.Controls.Add(this.txtFechaOrigen);
+            this.gbSaldo.Location = new System.Drawing.Point(12, 109);
+            this.gbSaldo.Name = "gbSaldo";
+            this.gbSaldo.Size = new System.Drawing.Size(1177, 166);
+            this.gbSaldo.TabIndex = 130;
+            this.gbSaldo.TabStop = false;
+            this.gbSaldo.Text = "Información Saldo";
             // 
             // txtReferencia
             // 
@@ -401,27 +401,27 @@ namespace Presentation.Formularios
             this.txtMontoFavor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMontoFavor_KeyPress);
             this.txtMontoFavor.Leave += new System.EventHandler(this.txtMontoFavor_Leave);
             // 
-            // lblCredito
+            // lblMonto
             // 
-            this.lblCredito.AutoSize = true;
-            this.lblCredito.BackColor = System.Drawing.Color.Transparent;
-            this.lblCredito.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.lblCredito.Location = new System.Drawing.Point(997, 14);
-            this.lblCredito.Name = "lblCredito";
-            this.lblCredito.Size = new System.Drawing.Size(37, 13);
-            this.lblCredito.TabIndex = 133;
-            this.lblCredito.Text = "Monto";
+            this.lblMonto.AutoSize = true;
+            this.lblMonto.BackColor = System.Drawing.Color.Transparent;
+            this.lblMonto.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblMonto.Location = new System.Drawing.Point(997, 14);
+            this.lblMonto.Name = "lblMonto";
+            this.lblMonto.Size = new System.Drawing.Size(37, 13);
+            this.lblMonto.TabIndex = 133;
+            this.lblMonto.Text = "Monto";
             // 
-            // label3
+            // lblFolio
             // 
-            this.label3.AutoSize = true;
-            this.label3.BackColor = System.Drawing.Color.Transparent;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.label3.Location = new System.Drawing.Point(700, 16);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(29, 13);
-            this.label3.TabIndex = 131;
-            this.label3.Text = "Folio";
+            this.lblFolio.AutoSize = true;
+            this.lblFolio.BackColor = System.Drawing.Color.Transparent;
+            this.lblFolio.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblFolio.Location = new System.Drawing.Point(700, 16);
+            this.lblFolio.Name = "lblFolio";
+            this.lblFolio.Size = new System.Drawing.Size(29, 13);
+            this.lblFolio.TabIndex = 131;
+            this.lblFolio.Text = "Folio";
             // 
             // txtConsecutivoElemento
             // 
@@ -448,16 +448,16 @@ namespace Presentation.Formularios
             this.cboSucursal.Size = new System.Drawing.Size(206, 28);
             this.cboSucursal.TabIndex = 3;
             // 
-            // label2
+            // lblSucursal
             // 
-            this.label2.AutoSize = true;
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.label2.Location = new System.Drawing.Point(488, 16);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(48, 13);
-            this.label2.TabIndex = 95;
-            this.label2.Text = "Sucursal";
+            this.lblSucursal.AutoSize = true;
+            this.lblSucursal.BackColor = System.Drawing.Color.Transparent;
+            this.lblSucursal.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblSucursal.Location = new System.Drawing.Point(488, 16);
+            this.lblSucursal.Name = "lblSucursal";
+            this.lblSucursal.Size = new System.Drawing.Size(48, 13);
+            this.lblSucursal.TabIndex = 95;
+            this.lblSucursal.Text = "Sucursal";
             // 
             // txtMontoOrigen
             // 
@@ -486,16 +486,16 @@ namespace Presentation.Formularios
             this.cboOrigen.SelectedIndexChanged += new System.EventHandler(this.cboOrigen_SelectedIndexChanged);
             this.cboOrigen.SelectedValueChanged += new System.EventHandler(this.cboOrigen_SelectedValueChanged);
             // 
-            // lblAreaDestino
+            // lblOrigen
             // 
-            this.lblAreaDestino.AutoSize = true;
-            this.lblAreaDestino.BackColor = System.Drawing.Color.Transparent;
-            this.lblAreaDestino.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.lblAreaDestino.Location = new System.Drawing.Point(170, 16);
-            this.lblAreaDestino.Name = "lblAreaDestino";
-            this.lblAreaDestino.Size = new System.Drawing.Size(38, 13);
-            this.lblAreaDestino.TabIndex = 93;
-            this.lblAreaDestino.Text = "Origen";
+            this.lblOrigen.AutoSize = true;
+            this.lblOrigen.BackColor = System.Drawing.Color.Transparent;
+            this.lblOrigen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblOrigen.Location = new System.Drawing.Point(170, 16);
+            this.lblOrigen.Name = "lblOrigen";
+            this.lblOrigen.Size = new System.Drawing.Size(38, 13);
+            this.lblOrigen.TabIndex = 93;
+            this.lblOrigen.Text = "Origen";
             // 
             // cboTipo
             // 
@@ -512,16 +512,16 @@ namespace Presentation.Formularios
             this.cboTipo.TabIndex = 0;
             this.cboTipo.SelectedValueChanged += new System.EventHandler(this.cboTipo_SelectedValueChanged);
             // 
-            // lblAreaOrigen
+            // lblTipo
             // 
-            this.lblAreaOrigen.AutoSize = true;
-            this.lblAreaOrigen.BackColor = System.Drawing.Color.Transparent;
-            this.lblAreaOrigen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.lblAreaOrigen.Location = new System.Drawing.Point(7, 16);
-            this.lblAreaOrigen.Name = "lblAreaOrigen";
-            this.lblAreaOrigen.Size = new System.Drawing.Size(28, 13);
-            this.lblAreaOrigen.TabIndex = 90;
-            this.lblAreaOrigen.Text = "Tipo";
+            this.lblTipo.AutoSize = true;
+            this.lblTipo.BackColor = System.Drawing.Color.Transparent;
+            this.lblTipo.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblTipo.Location = new System.Drawing.Point(7, 16);
+            this.lblTipo.Name = "lblTipo";
+            this.lblTipo.Size = new System.Drawing.Size(28, 13);
+            this.lblTipo.TabIndex = 90;
+            this.lblTipo.Text = "Tipo";
             // 
             // lblComentarios
             // 
@@ -543,27 +543,27 @@ namespace Presentation.Formularios
             this.txtComentarios.Size = new System.Drawing.Size(1160, 26);
             this.txtComentarios.TabIndex = 6;
             // 
-            // lblSolicita
+            // lblMontoOrigen
             // 
-            this.lblSolicita.AutoSize = true;
-            this.lblSolicita.BackColor = System.Drawing.Color.Transparent;
-            this.lblSolicita.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.lblSolicita.Location = new System.Drawing.Point(821, 16);
-            this.lblSolicita.Name = "lblSolicita";
-            this.lblSolicita.Size = new System.Drawing.Size(71, 13);
-            this.lblSolicita.TabIndex = 83;
-            this.lblSolicita.Text = "Monto Origen";
+            this.lblMontoOrigen.AutoSize = true;
+            this.lblMontoOrigen.BackColor = System.Drawing.Color.Transparent;
+            this.lblMontoOrigen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblMontoOrigen.Location = new System.Drawing.Point(821, 16);
+            this.lblMontoOrigen.Name = "lblMontoOrigen";
+            this.lblMontoOrigen.Size = new System.Drawing.Size(71, 13);
+            this.lblMontoOrigen.TabIndex = 83;
+            this.lblMontoOrigen.Text = "Monto Origen";
             // 
-            // lblFechaRequisicion
+            // lblFechaOrigen
             // 
-            this.lblFechaRequisicion.AutoSize = true;
-            this.lblFechaRequisicion.BackColor = System.Drawing.Color.Transparent;
-            this.lblFechaRequisicion.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
-            this.lblFechaRequisicion.Location = new System.Drawing.Point(325, 16);
-            this.lblFechaRequisicion.Name = "lblFechaRequisicion";
-            this.lblFechaRequisicion.Size = new System.Drawing.Size(71, 13);
-            this.lblFechaRequisicion.TabIndex = 81;
-            this.lblFechaRequisicion.Text = "Fecha Origen";
+            this.lblFechaOrigen.AutoSize = true;
+            this.lblFechaOrigen.BackColor = System.Drawing.Color.Transparent;
+            this.lblFechaOrigen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
+            this.lblFechaOrigen.Location = new System.Drawing.Point(325, 16);
+            this.lblFechaOrigen.Name = "lblFechaOrigen";
+            this.lblFechaOrigen.Size = new System.Drawing.Size(71, 13);
+            this.lblFechaOrigen.TabIndex = 81;
+            this.lblFechaOrigen.Text = "Fecha Origen";
             // 
             // txtFechaOrigen
             // 
@@ -575,17 +575,17 @@ namespace Presentation.Formularios
             this.txtFechaOrigen.Size = new System.Drawing.Size(154, 26);
             this.txtFechaOrigen.TabIndex = 2;
             // 
-            // gbOrigen
+            // gbCliente
             // 
-            this.gbOrigen.BackColor = System.Drawing.Color.Transparent;
-            this.gbOrigen.Controls.Add(this.txtCliente);
-            this.gbOrigen.Controls.Add(this.lblCliente);
-            this.gbOrigen.Location = new System.Drawing.Point(12, 49);
-            this.gbOrigen.Name = "gbOrigen";
-            this.gbOrigen.Size = new System.Drawing.Size(1177, 52);
-            this.gbOrigen.TabIndex = 129;
-            this.gbOrigen.TabStop = false;
-            this.gbOrigen.Text = "Información del Cliente";
+            this.gbCliente.BackColor = System.Drawing.Color.Transparent;
+            this.gbCliente.Controls.Add(this.txtCliente);
+            this.gbCliente.Controls.Add(this.lblCliente);
+            this.gbCliente.Location = new System.Drawing.Point(12, 49);
+            this.gbCliente.Name = "gbCliente";
+            this.gbCliente.Size = new System.Drawing.Size(1177, 52);
+            this.gbCliente.TabIndex = 129;
+            this.gbCliente.TabStop = false;
+            this.gbCliente.Text = "Información del Cliente";
             // 
             // txtCliente
             // 
@@ -797,8 +797,8 @@ namespace Presentation.Formularios
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1204, 635);
             this.Controls.Add(this.layoutBotones);
-            this.Controls.Add(this.gbSolicitante);
-            this.Controls.Add(this.gbOrigen);
+            this.Controls.Add(this.gbSaldo);
+            this.Controls.Add(this.gbCliente);
             this.Controls.Add(this.dgvMovimientos);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -813,10 +813,10 @@ namespace Presentation.Formularios
             this.Shown += new System.EventHandler(this.frmCreditos_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCreditos_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMovimientos)).EndInit();
-            this.gbSolicitante.ResumeLayout(false);
-            this.gbSolicitante.PerformLayout();
-            this.gbOrigen.ResumeLayout(false);
-            this.gbOrigen.PerformLayout();
+            this.gbSaldo.ResumeLayout(false);
+            this.gbSaldo.PerformLayout();
+            this.gbCliente.ResumeLayout(false);
+            this.gbCliente.PerformLayout();
             this.layoutBotones.ResumeLayout(false);
             this.panelMontos.ResumeLayout(false);
             this.panelMontos.PerformLayout();
@@ -825,17 +825,17 @@ namespace Presentation.Formularios
         }
 
         private System.Windows.Forms.DataGridView dgvMovimientos;
-        private System.Windows.Forms.GroupBox gbSolicitante;
+        private System.Windows.Forms.GroupBox gbSaldo;
         private System.Windows.Forms.ComboBox cboOrigen;
-        private System.Windows.Forms.Label lblAreaDestino;
+        private System.Windows.Forms.Label lblOrigen;
         private System.Windows.Forms.ComboBox cboTipo;
-        private System.Windows.Forms.Label lblAreaOrigen;
+        private System.Windows.Forms.Label lblTipo;
         private System.Windows.Forms.Label lblComentarios;
         private System.Windows.Forms.TextBox txtComentarios;
-        private System.Windows.Forms.Label lblSolicita;
-        private System.Windows.Forms.Label lblFechaRequisicion;
+        private System.Windows.Forms.Label lblMontoOrigen;
+        private System.Windows.Forms.Label lblFechaOrigen;
         private System.Windows.Forms.DateTimePicker txtFechaOrigen;
-        private System.Windows.Forms.GroupBox gbOrigen;
+        private System.Windows.Forms.GroupBox gbCliente;
         public System.Windows.Forms.TextBox txtCliente;
         private System.Windows.Forms.Label lblCliente;
         private System.Windows.Forms.Label lblSaldoActual;
@@ -844,10 +844,10 @@ namespace Presentation.Formularios
         private System.Windows.Forms.Button btnGuardar;
         private System.Windows.Forms.Button btnSalir;
         private System.Windows.Forms.ComboBox cboSucursal;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblSucursal;
         public System.Windows.Forms.TextBox txtConsecutivoElemento;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label lblCredito;
+        private System.Windows.Forms.Label lblFolio;
+        private System.Windows.Forms.Label lblMonto;
         private System.Windows.Forms.TextBox txtMontoOrigen;
         private System.Windows.Forms.TextBox txtMontoFavor;
         private System.Windows.Forms.TextBox txtSaldoActual;
@@ -863,15 +863,15 @@ namespace Presentation.Formularios
         private System.Windows.Forms.ComboBox cboFormaPago;
         private System.Windows.Forms.Label lblMetodoAbono;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colSeleccionar;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colIdMovimientoSaldoFavor;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colIdMovimientoCredito;
         private System.Windows.Forms.DataGridViewTextBoxColumn colIdSaldoFavor;
-        private System.Windows.Forms.DataGridViewTextBoxColumn conTipo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTipo;
         private System.Windows.Forms.DataGridViewTextBoxColumn colOrigen;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFechaOrigen;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFolio;
         private System.Windows.Forms.DataGridViewTextBoxColumn colComentarios;
-        private System.Windows.Forms.DataGridViewTextBoxColumn conMontoInicial;
-        private System.Windows.Forms.DataGridViewTextBoxColumn conMonto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMontoInicial;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colMonto;
         private System.Windows.Forms.DataGridViewTextBoxColumn colMontoFinal;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFechaCreacion;
         private System.Windows.Forms.DataGridViewTextBoxColumn colUsuarioCreacion;
