@@ -115,7 +115,7 @@ namespace Presentation.Formularios
             movimientoCredito.sucursal = new Sucursal { idSucursal = long.Parse(cboSucursal.SelectedValue.ToString()) };
             // With origin NINGUNO there is no document and the folio is stored as 0. Otherwise the
             // typed consecutive is parsed and must be numeric.
-            movimientoCredito.  folio = (OrigenMovimientoFinanciero)cboOrigen.SelectedValue == OrigenMovimientoFinanciero.NINGUNO ? 0 : int.Parse(txtConsecutivoElemento.Text);
+            movimientoCredito.folio = (OrigenMovimientoFinanciero)cboOrigen.SelectedValue == OrigenMovimientoFinanciero.NINGUNO ? 0 : int.Parse(txtConsecutivoElemento.Text);
             movimientoCredito.comentarios = txtComentarios.Text.Trim();
             movimientoCredito.montoInicial = double.Parse(txtSaldoActual.Text);
             // The stored amount is signed: CARGO makes it negative and ABONO keeps it positive.
@@ -249,7 +249,7 @@ namespace Presentation.Formularios
             // Documents need a valid origin id and a positive amount no greater than the document
             // total. With origin NINGUNO any non-zero amount is accepted, and a reference is
             // required only when the selected payment method enables that box.
-            if ((int)(OrigenMovimientoFinanciero)cboOrigen.SelectedValue != (int)OrigenMovimientoFinanciero.NINGUNO)
+            if ((OrigenMovimientoFinanciero)cboOrigen.SelectedValue != OrigenMovimientoFinanciero.NINGUNO)
             {
                 if (long.Parse(txtConsecutivoElemento.Tag.ToString()) == 0) { mensaje.Append("==>No se tiene un origen válido.\n"); }
                 if (double.Parse(txtMontoFavor.Text.Trim()) > double.Parse(txtMontoOrigen.Text.Trim()))
@@ -655,8 +655,8 @@ namespace Presentation.Formularios
         /// </summary>
         private void txtMontoFavor_Leave(object sender, EventArgs e)
         {
-            double a = 0;
-            if (!double.TryParse(txtMontoFavor.Text.Trim(), out a))
+            double monto = 0;
+            if (!double.TryParse(txtMontoFavor.Text.Trim(), out monto))
             {
                 txtMontoFavor.Text = "0.00";
             }
@@ -732,8 +732,8 @@ namespace Presentation.Formularios
                 {
                     if (dr.DefaultCellStyle.BackColor != Color.Tomato)
                     {
-                        var check = bool.Parse((dr.Cells[0].Value.ToString()).ToLower());
-                        validacionMonto = Math.Abs(double.Parse((dr.Cells[9].Value.ToString()).ToLower()));
+                        var check = bool.Parse(dr.Cells[0].Value.ToString());
+                        validacionMonto = Math.Abs(double.Parse(dr.Cells[9].Value.ToString()));
 
                         if (check)
                         {
@@ -761,10 +761,10 @@ namespace Presentation.Formularios
         {
             // FirstOrDefault assumes the id exists in the filtered catalog. Id 9 is absent from
             // it.
-            bool r = catalogo.Where(i => i.idFormaPago == idFormaPago).FirstOrDefault().requiereReferencia;
-            txtReferencia.Enabled = r;
+            bool requiereReferencia = catalogo.Where(i => i.idFormaPago == idFormaPago).FirstOrDefault().requiereReferencia;
+            txtReferencia.Enabled = requiereReferencia;
             // si requiere que sea el foco para cuando seleccione el metodo de pago
-            if (r) txtReferencia.Focus();
+            if (requiereReferencia) txtReferencia.Focus();
         }
 
         private void cboTipo_SelectedValueChanged(object sender, EventArgs e)
