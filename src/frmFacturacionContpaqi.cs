@@ -19,7 +19,7 @@ using Common.Contpaqi;
 
 namespace Presentation.Formularios {
     /// <summary>
-    /// Form for generation of invoice thought contpaq sdk 
+    /// Form for generation of invoice through contpaq sdk 
     /// </summary>
     public class frmFacturacionContpaqi : Form {
         private Common.Contpaqi.ConfiguracionContpaqi configuracion;
@@ -47,7 +47,7 @@ namespace Presentation.Formularios {
         private Label lblMoneda;
         private ComboBox cboMoneda;
         private Panel panelReceptor;
-        private Label label1;
+        private Label lblRegimen;
         private TextBox txtNombreReceptor;
         private ComboBox cboRegimenFiscalReceptor;
         private Label lblReceptor;
@@ -438,8 +438,7 @@ namespace Presentation.Formularios {
         /// <param name="pathFile">Ruta del archivo.</param>
         /// <returns></returns>
         private static string getStringOfFile(string pathFile) {
-            string completeString = File.ReadAllText(pathFile);
-            return completeString;
+            return File.ReadAllText(pathFile);
         }
 
         private void frmFacturacion_Load(object sender, EventArgs e) {
@@ -524,13 +523,13 @@ namespace Presentation.Formularios {
         /// </summary>
         private bool validaciones() {
             bool result = true;
-            var mensages = new StringBuilder();
+            var mensajes = new StringBuilder();
             if (this.datosFiscales == null) {
-                mensages.Append("=>No se han especificado datos fiscales.\n");
+                mensajes.Append("=>No se han especificado datos fiscales.\n");
             }
             if (this.datosFiscales != null && Common.Utils.Listas.rfcGenericos().Contains(this.datosFiscales.rfc)) {
                 if (this.txtNombreReceptor.Text.Trim().Length == 0) {
-                    mensages.Append("=>Favor de especificar una razón social para el RFC genérico.\n");
+                    mensajes.Append("=>Favor de especificar una razón social para el RFC genérico.\n");
                     this.txtNombreReceptor.Focus();
                 }
                 if ( this.txtCorreo.Text.Trim().Length > 0) {
@@ -542,14 +541,14 @@ namespace Presentation.Formularios {
                         // Empty segments from a trailing or doubled ';' are ignored.
                         if (correo.Trim().Length > 0 ) {
                             if (!Utils.IsMailValid(correo)) {
-                                mensages.Append("=>El correo " + correo + " no es válido.\n");
+                                mensajes.Append("=>El correo " + correo + " no es válido.\n");
                             }
                         }
                     }
                 }
             }
-            if (mensages.ToString().Trim().Length > 0) {
-                MessageBox.Show("Favor de especificar lo siguiente:\n\n" + mensages.ToString(), this.Text);
+            if (mensajes.ToString().Trim().Length > 0) {
+                MessageBox.Show("Favor de especificar lo siguiente:\n\n" + mensajes.ToString(), this.Text);
                 result = false;
             }
             return result;
@@ -715,8 +714,7 @@ namespace Presentation.Formularios {
         /// <param name="documento">Documento.</param>
         /// <param name="action">Accion del endpoint que se consumira.</param>
         private void PostItem(Common.Contpaqi.Documento documento, string action) {
-            string body = "";
-            body = JsonConvert.SerializeObject(documento);
+            string body = JsonConvert.SerializeObject(documento);
             var client = new RestClient(this.configuracion.url);
             var request = new RestRequest(string.Format("/factura/{0}/{1}/{2}", action, this.configuracion.sistema, UsuarioLoginCache.sucursalActual.idSucursal), Method.Post);
             request.AddHeader("content-type", "application/json");
@@ -950,7 +948,7 @@ namespace Presentation.Formularios {
             this.txtRfcReceptor = new System.Windows.Forms.TextBox();
             this.lblCodigoPostal = new System.Windows.Forms.Label();
             this.lblUsoCFDI = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblRegimen = new System.Windows.Forms.Label();
             this.lblReceptor = new System.Windows.Forms.Label();
             this.lblDomicilio = new System.Windows.Forms.Label();
             this.lblCorreo = new System.Windows.Forms.Label();
@@ -1128,7 +1126,7 @@ namespace Presentation.Formularios {
             this.panelReceptor.Controls.Add(this.txtRfcReceptor);
             this.panelReceptor.Controls.Add(this.lblCodigoPostal);
             this.panelReceptor.Controls.Add(this.lblUsoCFDI);
-            this.panelReceptor.Controls.Add(this.label1);
+            this.panelReceptor.Controls.Add(this.lblRegimen);
             this.panelReceptor.Controls.Add(this.lblReceptor);
             this.panelReceptor.Controls.Add(this.lblDomicilio);
             this.panelReceptor.Controls.Add(this.lblCorreo);
@@ -1234,15 +1232,15 @@ namespace Presentation.Formularios {
             this.lblUsoCFDI.TabIndex = 83;
             this.lblUsoCFDI.Text = "Uso";
             // 
-            // label1
+            // lblRegimen
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Location = new System.Drawing.Point(5, 46);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(49, 13);
-            this.label1.TabIndex = 79;
-            this.label1.Text = "Régimen";
+            this.lblRegimen.AutoSize = true;
+            this.lblRegimen.BackColor = System.Drawing.Color.Transparent;
+            this.lblRegimen.Location = new System.Drawing.Point(5, 46);
+            this.lblRegimen.Name = "lblRegimen";
+            this.lblRegimen.Size = new System.Drawing.Size(49, 13);
+            this.lblRegimen.TabIndex = 79;
+            this.lblRegimen.Text = "Régimen";
             // 
             // lblReceptor
             // 
