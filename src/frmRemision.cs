@@ -39,7 +39,7 @@ namespace Presentation.Formularios
         {
             // The last argument is true when there is unsaved work: products or a client on an
             // unsaved note, or a quotation being edited.
-            nueva("", "", false, true, (dgvProductos.Rows.Count > 0 && remision == null) || (cliente != null && remision == null) || modificandoCotizacion  ? true : false);
+            nueva("", "", false, true, (dgvProductos.Rows.Count > 0 && remision == null) || (cliente != null && remision == null) || modificandoCotizacion);
             if(verBotonCerrar)
             {
                 iOpenerPrincipalRemision.setTabName(this.Tag.ToString(), AccionesRemision.CERRAR, textTabPage);
