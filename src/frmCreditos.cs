@@ -662,7 +662,7 @@ namespace Presentation.Formularios
             }
             else
             {
-                txtMontoFavor.Text = double.Parse(txtMontoFavor.Text).ToString("N");
+                txtMontoFavor.Text = monto.ToString("N");
             }
         }
         public void regresarIncidencia(IncidenciaCliente incidenciaCliente)
